@@ -1,0 +1,210 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using System.Collections.Generic;
+
+public class PrefabRewardChristmasEvent : ClickableGenericButton {
+	public Image ImageItem;
+	public Text TextInfo;
+	public Image ButtonClaim;
+	public GenericButtonBehaviour ButtonClaimButt;
+	public Text TextClaim;
+
+	public int thisIndex;
+
+	void Start(){
+		
+	}
+
+	public void Ctr(){
+		if (ButtonClaim == null)
+			ButtonClaim = transform.Find ("ButtonClaim").GetComponent<Image>();
+		if (ButtonClaimButt == null)
+			ButtonClaimButt = transform.Find ("ButtonClaim").GetComponent<GenericButtonBehaviour>();
+
+		TextClaim.text = LanguageManager.GetStringUI("Claim");
+
+		string ss = string.Empty;
+		if (thisIndex == 1)
+			ss = "5 " + LanguageManager.GetStringUI("random medals");
+		else if (thisIndex == 2)
+			ss = "10 " + LanguageManager.GetStringUI("random medals");
+		else if (thisIndex == 3)
+			ss = "1 " + LanguageManager.GetStringUI("Blue Equipment");
+		else if (thisIndex == 4)
+			ss = "15 " + LanguageManager.GetStringUI("random medals");
+		else if (thisIndex == 5)
+			ss = "50 " + LanguageManager.GetStringUI("Diamond");
+		else if (thisIndex == 6)
+			ss = "20 " + LanguageManager.GetStringUI("Refine Stone");
+		else if (thisIndex == 7)
+			ss = "1 " + LanguageManager.GetStringUI("Purple Equipment");
+		else if (thisIndex == 8)
+			ss = "5 " + LanguageManager.GetStringUI("random medal items");
+		else if (thisIndex == 9)
+			ss = "100 " + LanguageManager.GetStringUI("Diamond");
+		else if (thisIndex == 10)
+			ss = "1 " + LanguageManager.GetStringUI("Quick Rebirth Ticket");
+		else if (thisIndex == 11)
+			ss = "150 " + LanguageManager.GetStringUI("Diamond");
+		else if (thisIndex == 12)
+			ss = "1 " + LanguageManager.GetStringUI("SnowWinter");
+		
+		string sss = LanguageManager.GetStringUI("ProduceToys");
+		int ixx = thisIndex * 3;
+		sss = sss.Replace ("xxx", ixx.ToString());
+		ss = ss + "\n<size=12>"+sss+"</size>";
+		TextInfo.text = ss;
+
+		int iHowManyHasUnlocked = ChristmasManager.sharedChristmasManager.HowManyHasUnlocked ();
+		int iHasClaim = ChristmasManager.sharedChristmasManager.GetHasClaimReward(thisIndex);
+		if (iHasClaim >= 1) {
+			ButtonClaim.gameObject.SetActive (false);
+		} else {
+			
+			if (iHowManyHasUnlocked < ixx)
+			{
+				ButtonClaim.gameObject.SetActive (true);
+				ButtonClaim.color = Tuning.colorButtonDisable;
+				ButtonClaimButt.SetButtonState(false);
+			}else{
+				ButtonClaim.gameObject.SetActive (true);
+				ButtonClaim.color = Color.white;
+				ButtonClaimButt.SetButtonState(true);
+			}
+		}
+	}
+
+	public override void ButtonClick(string what)
+	{
+		if (what == "ButtonClaim") {
+			Engine engine = ChristmasManager.sharedChristmasManager.engine;
+			List<objectReward> ListReward = new List<objectReward> ();
+			if (thisIndex == 1) {
+				engine.RefreshButtonTopLeft ();
+				engine.pdb.playerMedalLoot += 5;
+
+				ListReward.Add (new objectReward (5, "UI/store_small_pack", "random medals"));
+			} 
+			else if (thisIndex == 2) {
+				engine.RefreshButtonTopLeft ();
+				engine.pdb.playerMedalLoot += 10;
+
+				ListReward.Add (new objectReward (10, "UI/store_small_pack", "random medals"));
+			} 
+			else if (thisIndex == 3) {
+				Equipment myEquipment = new Equipment ();
+				myEquipment.ctrBlueEquipment (engine);
+				engine.popupCraftingComplete.ShowPopup (myEquipment);
+				engine.pdb.arrayInventoryEquipment.Add (myEquipment);
+			} 
+			else if (thisIndex == 4) {
+				engine.RefreshButtonTopLeft ();
+				engine.pdb.playerMedalLoot += 15;
+
+				ListReward.Add (new objectReward (15, "UI/store_small_pack", "random medals"));
+			} 
+			else if (thisIndex == 5) {
+				engine.AddDiamond (50);
+
+				ListReward.Add (new objectReward (50, "UI/halloween_diamond_trade", "Diamond"));
+			} 
+			else if (thisIndex == 6) {
+				engine.pdb.AddRefineStone (20);
+				ListReward.Add (new objectReward (20, "UI/store_refinestone", "Refine Stone"));
+			} 
+			else if (thisIndex == 7) {
+				Equipment myEquipment = new Equipment ();
+				myEquipment.ctrPurpleEquipment (engine);
+				engine.popupCraftingComplete.ShowPopup (myEquipment);
+				engine.pdb.arrayInventoryEquipment.Add (myEquipment);
+			} 
+			else if (thisIndex == 8) {
+				List<ItemMedal> ListItemReward = new List<ItemMedal> ();
+				for (int i = 0; i < 5; i++) {
+					
+					int iRandom = Random.Range (0, 9);
+					ItemMedal.enumItemMedalType EnumType;
+					if (iRandom == 0) EnumType = ItemMedal.enumItemMedalType.Whistle;
+					else if (iRandom == 1) EnumType = ItemMedal.enumItemMedalType.PetFood;
+					else if (iRandom == 2) EnumType = ItemMedal.enumItemMedalType.Milk;
+					else if (iRandom == 3) EnumType = ItemMedal.enumItemMedalType.ToyBone;
+					else if (iRandom == 4) EnumType = ItemMedal.enumItemMedalType.ToyLeaf;
+					else if (iRandom == 5) EnumType = ItemMedal.enumItemMedalType.ToyClaw;
+					else if (iRandom == 6) EnumType = ItemMedal.enumItemMedalType.ToyMeat;
+					else if (iRandom == 7) EnumType = ItemMedal.enumItemMedalType.ToyCrab;
+					else EnumType = ItemMedal.enumItemMedalType.ToyLight;
+
+					bool adaYangSama = false;
+					foreach (ItemMedal asfas in ListItemReward) {
+						if (asfas.itemType == EnumType) {
+							asfas.quantity ++;
+							adaYangSama = true;
+						}
+					}
+					if (adaYangSama == false) {
+						ItemMedal asfasfdsc = new ItemMedal ();
+						asfasfdsc.ctr (EnumType);
+						ListItemReward.Add (asfasfdsc);
+					}
+
+					engine.pdb.AddItemMedal (EnumType, 1);
+				}
+
+				foreach (ItemMedal asfsdsd in ListItemReward) {
+					ListReward.Add (new objectReward (asfsdsd.quantity, asfsdsd.SpriteName, asfsdsd.nama));
+				}
+			} 
+			else if (thisIndex == 9) {
+				engine.AddDiamond (100);
+
+				ListReward.Add (new objectReward (100, "UI/halloween_diamond_trade", "Diamond"));
+			} 
+			else if (thisIndex == 10) {
+				engine.pdb.quickRebirthTicket++;
+				ListReward.Add (new objectReward (1, "UI/ticket_quick_rebirth", "Quick Rebirth Ticket"));
+			} 
+			else if (thisIndex == 11) {
+				engine.AddDiamond (150);
+
+				ListReward.Add (new objectReward (150, "UI/halloween_diamond_trade", "Diamond"));
+			} 
+			else if (thisIndex == 12) {
+				Costume myCostume = new Costume ();
+				myCostume.ctr (Costume.enumCostumeName.SnowWinter);
+				engine.pdb.ArrayCostume.Add (myCostume);
+				engine.popupInventoryCostume.ShowPopup ();
+				engine.pdb.CalculateNewAttack();
+				engine.RefreshAllMedalPrefab ();
+			}
+
+			if (ListReward.Count > 0) {
+				PopupRewardList.sharedPopupRewardList.ShowPopup ("CLAIM REWARD", ListReward);
+			}
+
+			ChristmasManager.sharedChristmasManager.SetHasClaimReward (thisIndex);
+			ChristmasManager.sharedChristmasManager.SaveVariable ();
+			Ctr ();
+
+		}else if (what == "ImageItem") {
+			PopupInfoText popupInfoText = ChristmasManager.sharedChristmasManager.engine.popupInfoText;
+			if (thisIndex == 1 || thisIndex == 2 || thisIndex == 4)
+				popupInfoText.ShowPopup("random medals", "random medals help");
+			else if (thisIndex == 3)
+				popupInfoText.ShowPopup("Blue Equipment", "Blue Equipment help");
+			else if (thisIndex == 5 || thisIndex == 9 || thisIndex == 11)
+				popupInfoText.ShowPopup("Diamond", "Diamond help");
+			else if (thisIndex == 6)
+				popupInfoText.ShowPopup("Refine Stone", "Refine Stone Desc");
+			else if (thisIndex == 7)
+				popupInfoText.ShowPopup("Purple Equipment", "Purple Equipment help");
+			else if (thisIndex == 8)
+				popupInfoText.ShowPopup("random medal items", "random medal items help");
+			else if (thisIndex == 10)
+				popupInfoText.ShowPopup("Quick Rebirth Ticket", "Quick Rebirth Ticket help");
+			else if (thisIndex == 12)
+				popupInfoText.ShowPopup("SnowWinter", "SnowWinter Desc");
+		}
+	}
+
+}
