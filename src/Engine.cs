@@ -1,3 +1,4 @@
+using double_almetra = double_evrac;
 using UnityEngine;
 using System.Collections.Generic;
 using UnityEngine.UI;

@@ -1,0 +1,34 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class PopupMedalInfo : ClickableGenericButton
+{
+    public Engine engine;
+    public GameObject ButtonClose;
+
+    public void ShowPopup(Medal medal)
+    {
+        gameObject.SetActive(true);
+        engine.TherePopup = true;
+        engine.BlackScreenPopup.SetActive(true);
+    }
+
+    public void SelectItem(PrefabItem item)
+    {
+    }
+
+    public void HidePopup()
+    {
+        gameObject.SetActive(false);
+        engine.TherePopup = false;
+        engine.BlackScreenPopup.SetActive(false);
+    }
+
+    public override void ButtonClick(string what)
+    {
+        if (what == "ButtonClose")
+        {
+            HidePopup();
+        }
+    }
+}
