@@ -15,6 +15,7 @@ public static class GameScene
 
         Engine engine = new GameObject("Engine").AddComponent<Engine>();
         buildEngine(engine);
+        buildMedalPopups(engine);
 
         JobManager jobManager = new GameObject("JobManager").AddComponent<JobManager>();
         clear(ref jobManager.tempRefreshJob);
@@ -99,6 +100,34 @@ public static class GameScene
             }
         }
         engine.BlackScreenPopup.SetActive(false);
+    }
+
+    static void buildMedalPopups(Engine engine)
+    {
+        PopupMedalInfo info = engine.popupMedalInfo;
+        for (int i = 1; i <= 4; i++)
+        {
+            Image skill = child<Image>(info.gameObject, "Skill " + i);
+            info.arrayImageSkill.Add(skill);
+            info.arrayTextSkillName.Add(child<Text>(skill.gameObject, "TextSkillName"));
+            info.arrayTextSkillDesc.Add(child<Text>(skill.gameObject, "TextSkillDesc"));
+        }
+
+        PopupReorder reorder = engine.popupReorder;
+        PopupMedalSquad squad = reorder.popupMedalSquad;
+        for (int i = 0; i < 4; i++)
+        {
+            PrefabMedalSquad team = child<PrefabMedalSquad>(squad.gameObject, "PrefabMedalSquad " + (i + 1));
+            team.index = i;
+            team.gameObject.AddComponent<GenericButtonBehaviour>().clickable = team;
+            for (int j = 1; j <= 6; j++)
+            {
+                team.arrayImage.Add(child<Image>(team.gameObject, "Medal " + j));
+            }
+            squad.arrayPrefabMedalSquad.Add(team);
+        }
+        reorder.ParticleEditTeam.gameObject.SetActive(false);
+        squad.gameObject.SetActive(false);
     }
 
     static void buildChristmas(ChristmasManager christmas)

@@ -1,27 +1,44 @@
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
 public class PopupMedalSquad : ClickableGenericButton
 {
     public Engine engine;
+    public Text TextTitle, TextDesc, TextHelp;
+    public List<PrefabMedalSquad> arrayPrefabMedalSquad = new List<PrefabMedalSquad>();
     public GameObject ButtonClose;
+    public Text TextClose;
 
     public void ShowPopup()
     {
         gameObject.SetActive(true);
         engine.TherePopup = true;
         engine.BlackScreenPopup.SetActive(true);
+        TextTitle.text = LanguageManager.GetStringUI("EDIT TEAM TITLE");
+        TextDesc.text = LanguageManager.GetStringUI("Edit Team Desc");
+        TextHelp.text = LanguageManager.GetStringUI("Edit Team Help");
+        TextClose.text = LanguageManager.GetStringUI("CLOSE");
+        foreach (PrefabMedalSquad squad in arrayPrefabMedalSquad)
+        {
+            squad.ctr(this, engine);
+        }
     }
 
     public void ChangeTeam(PrefabMedalSquad what)
     {
+        List<string> names = new List<string>();
+        foreach (Medal m in engine.pdb.getActiveMedals())
+        {
+            names.Add(m.nama);
+        }
+        engine.pdb.arrayStringMedalTeam[what.index] = string.Join(",", names);
+        what.ctr(this, engine);
     }
 
     public void HidePopup()
     {
         gameObject.SetActive(false);
-        engine.TherePopup = false;
-        engine.BlackScreenPopup.SetActive(false);
     }
 
     public override void ButtonClick(string what)
@@ -29,6 +46,7 @@ public class PopupMedalSquad : ClickableGenericButton
         if (what == "ButtonClose")
         {
             HidePopup();
+            SoundManager.playAudio("sfxClick");
         }
     }
 }

@@ -119,7 +119,7 @@ public class PrefabMedalSquad : ClickableGenericButton {
 						string name = listName[i];
 						tempMedal = null;
 						int j = 0;
-						foreach( Medal m in engine.pdb.ArrayMedal ) {
+						foreach( Medal m in engine.pdb.ArrayMedal.ToList() ) {
 							if( tempMedal == null && m.nama == name ) {
 								tempMedal = m;
 								Medal reverse = engine.pdb.ArrayMedal[i];

@@ -31,6 +31,9 @@ public static class Tuning
     public static double medalCostGrowth = 1.12;
     public static float multiplierDamageStack = 0.5f;
     public static float costumeAtkBonus = 10f;
+    public static int itemWhistleMaxLevel = 999;
+    public static int itemMilkStack = 4;
+    public static float itemToyStackMultiplier = 0.1f;
 
     //=====Skill
     public static float skillEasterEggDuration = 20f;

@@ -4,6 +4,27 @@ using Xunit;
 
 public class MedalTests : GameTest
 {
+    void OwnEightMedals()
+    {
+        for (int i = 0; i < 6; i++)
+        {
+            Medal elephant = new MedalElephant();
+            elephant.RefreshSkillLevel();
+            pdb.ArrayMedal.Add(elephant);
+        }
+        Medal pig = new MedalEventPig();
+        pig.RefreshSkillLevel();
+        pdb.ArrayMedal.Add(pig);
+        engine.RefreshAllMedalPrefab();
+    }
+
+    void OpenReorder()
+    {
+        OwnEightMedals();
+        Run("tap ButtonReorder");
+        Assert.True(engine.popupReorder.gameObject.activeInHierarchy);
+    }
+
     [Fact]
     public void LevelUpButtonPaysTheCostAndRaisesLevelAttackAndCost()
     {
@@ -144,5 +165,147 @@ public class MedalTests : GameTest
         engine.AddMedal(new MedalEventPig());
         Assert.Equal(2, pdb.ArrayMedal.Count);
         Assert.Equal(1, pdb.ArrayMedal[1].stack);
+    }
+
+    [Fact]
+    public void MedalInfoShowsTheMedalAndItsSkillsAndUsesItems()
+    {
+        StartPastTutorial();
+        pdb.AddItemMedal(ItemMedal.enumItemMedalType.Milk, 2);
+        pdb.AddItemMedal(ItemMedal.enumItemMedalType.PetFood, 1);
+        pdb.AddItemMedal(ItemMedal.enumItemMedalType.Whistle, 1);
+        pdb.AddItemMedal(ItemMedal.enumItemMedalType.ToyLight, 1);
+        OpenReorder();
+        Medal medal = pdb.ArrayMedal[0];
+
+        Run("tap PrefabMedalDraggable1");
+        Assert.True(engine.popupMedalInfo.gameObject.activeInHierarchy);
+        string screen = Run("show");
+        Assert.Contains("popupMedalInfo/TextName: Elephant Medal", screen);
+        Assert.Contains("popupMedalInfo/TextStack: Stack 1", screen);
+        Assert.Contains("Skill 1/TextSkillName: Stomp Level 1/10", screen);
+        Assert.Contains("Skill 1/TextSkillDesc: Increase next attack damage by 500%, x2 damage against Non-Boss Monster", screen);
+        Assert.Contains("Skill 2/TextSkillName: Hunter Instinct (not learned)", screen);
+        Assert.Contains("PrefabItem1/TextQuantity: 2", screen);
+
+        Run("tap PrefabItem1");
+        Assert.Contains("popupMedalInfo/TextItemDesc: Increase Medal Stack by 4", Run("show"));
+        Run("tap ButtonUse");
+        Assert.Equal(5, medal.stack);
+        Assert.Equal(1, pdb.ArrayItemMedal[0].quantity);
+        Assert.Contains("PrefabMedalDraggable1/TextStack: +5", Run("show"));
+
+        Run("tap PrefabItem2");
+        Run("tap ButtonUse");
+        Assert.Equal(2, medal.baseLevel);
+        Assert.Equal(2, medal.level);
+        Assert.Equal(3, pdb.ArrayItemMedal.Count);
+
+        Run("tap PrefabItem2");
+        Run("tap ButtonUse");
+        Assert.Equal(11, medal.medalSkill[1].maxLevel);
+
+        Run("tap PrefabItem2");
+        Run("tap ButtonUse");
+        Assert.Equal(Tuning.multiplierDamageStack + 0.1f, medal.stackMultiplier, 4);
+        Assert.Single(pdb.ArrayItemMedal);
+        Assert.False(engine.popupMedalInfo.ButtonUse.activeSelf);
+
+        Run("tap popupMedalInfo/ButtonClose");
+        Assert.False(engine.popupMedalInfo.gameObject.activeInHierarchy);
+        Assert.True(engine.popupReorder.gameObject.activeInHierarchy);
+        Assert.True(engine.TherePopup);
+    }
+
+    [Fact]
+    public void ItemRefusedByCanUseItemIsKeptAndChangesNothing()
+    {
+        StartPastTutorial();
+        pdb.AddItemMedal(ItemMedal.enumItemMedalType.ToyBone, 1);
+        OpenReorder();
+        Medal medal = pdb.ArrayMedal[0];
+        Run("tap PrefabMedalDraggable1");
+        Run("tap PrefabItem1");
+        Assert.True(engine.popupMedalInfo.ButtonUse.activeSelf);
+        Assert.Equal(Tuning.colorButtonDisable, engine.popupMedalInfo.ButtonUse.GetComponent<Image>().color);
+        Run("tap ButtonUse");
+        Assert.Equal(Tuning.multiplierDamageStack, medal.stackMultiplier);
+        Assert.Equal(1, pdb.ArrayItemMedal[0].quantity);
+    }
+
+    [Fact]
+    public void ReorderIsLockedUpToSixMedalsThenDragSwapsTwoMedals()
+    {
+        StartPastTutorial();
+        Run("tap ButtonReorder");
+        Assert.False(engine.popupReorder.gameObject.activeInHierarchy);
+        Assert.Contains("Unlocked after owning 7 or more medals", Run("show"));
+        Run("tap popupFeatureLocked/ButtonClose");
+
+        OpenReorder();
+        string screen = Run("show popupReorder");
+        Assert.Contains("ContentActive\n    PrefabMedalDraggable1 [medal/medal_elephant]", screen.Replace("\r", ""));
+        Assert.Contains("ContentReserve\n    PrefabMedalDraggable7 [medal/medal_elephant]", screen.Replace("\r", ""));
+        Assert.Contains("PrefabMedalDraggable8 [medal/medal_eventpig]", screen);
+        Medal second = pdb.ArrayMedal[1];
+        Medal third = pdb.ArrayMedal[2];
+        Run("drag PrefabMedalDraggable2 PrefabMedalDraggable3");
+        Assert.Same(third, pdb.ArrayMedal[1]);
+        Assert.Same(second, pdb.ArrayMedal[2]);
+        Assert.False(engine.popupReorder.HelperDrag.activeSelf);
+
+        Run("drag PrefabMedalDraggable4 PrefabMedalDraggable4");
+        Assert.Same(third, pdb.ArrayMedal[1]);
+        Run("tap popupReorder/ButtonClose");
+        Assert.False(engine.TherePopup);
+    }
+
+    [Fact]
+    public void SwapBetweenActiveAndReserveChangesTheFightingMedals()
+    {
+        StartPastTutorial();
+        OpenReorder();
+        Medal pig = pdb.ArrayMedal[7];
+        pig.LevelUP(0);
+        Assert.Equal(60, pdb.getPlayerDamage()._Value, 6);
+        Run("drag PrefabMedalDraggable8 PrefabMedalDraggable1");
+        Assert.Same(pig, pdb.ArrayMedal[0]);
+        Assert.Equal("Elephant Medal", pdb.ArrayMedal[7].nama);
+        Assert.Equal(70, pdb.playerDamage._Value, 6);
+        string screen = Run("show");
+        Assert.Contains("MedalPrefab 1/TextName: Year 2019 Pig Medal", screen);
+        Assert.Contains("TextStage: ATK : 70", screen);
+        Assert.Equal("skill/happynewyear", engine.arrayButtonSkill[0].thisImage.sprite.name);
+    }
+
+    [Fact]
+    public void MedalTeamUnlocksByVideoStoresTheActiveMedalsAndBringsThemBack()
+    {
+        StartPastTutorial();
+        OpenReorder();
+        Run("drag PrefabMedalDraggable8 PrefabMedalDraggable1");
+        Run("tap ButtonEditTeam");
+        PopupMedalSquad squad = engine.popupReorder.popupMedalSquad;
+        Assert.True(squad.gameObject.activeInHierarchy);
+        Assert.Contains("PrefabMedalSquad 4/TextLocked: LOCKED", Run("show"));
+
+        Run("tap PrefabMedalSquad 1");
+        Assert.Equal("open", pdb.arrayStringMedalTeam[0]);
+        Assert.Contains("PrefabMedalSquad 1/TextTeamName: TEAM 1", Run("show"));
+        Run("tap PrefabMedalSquad 1/ButtonEdit");
+        Assert.Equal("Year 2019 Pig Medal,Elephant Medal,Elephant Medal,Elephant Medal,Elephant Medal,Elephant Medal", pdb.arrayStringMedalTeam[0]);
+        Assert.Equal("medal/medal_eventpig", squad.arrayPrefabMedalSquad[0].arrayImage[0].sprite.name);
+
+        Run("tap popupMedalSquad/ButtonClose");
+        Run("drag PrefabMedalDraggable1 PrefabMedalDraggable8");
+        Assert.Equal("Year 2019 Pig Medal", pdb.ArrayMedal[7].nama);
+        Run("tap ButtonEditTeam");
+        Run("tap PrefabMedalSquad 1");
+        Assert.Equal("Year 2019 Pig Medal", pdb.ArrayMedal[0].nama);
+        Assert.Equal("Elephant Medal", pdb.ArrayMedal[7].nama);
+        Assert.False(squad.gameObject.activeInHierarchy);
+        Assert.True(engine.popupReorder.ParticleEditTeam.isPlaying);
+        Assert.Contains("PrefabMedalDraggable1 [medal/medal_eventpig]", Run("show popupReorder"));
+        Assert.Contains("MedalPrefab 1/TextName: Year 2019 Pig Medal", Run("show"));
     }
 }
