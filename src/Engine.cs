@@ -289,6 +289,7 @@ public class Engine : MonoBehaviour
             if (pauseStatus)
             {//ketika game di pause
                 pdb.last_played_time = Misc.GetCurrentMinutes();
+                BossManager.sharedBossManager.SaveGame(0);
             }
             else
             {
@@ -1519,7 +1520,7 @@ public class Engine : MonoBehaviour
         }
     }
 
-    void ToggleBossUI(bool showit)
+    public void ToggleBossUI(bool showit)
     {
         ClockIcon.SetActive(showit);
         BossBarBg.SetActive(showit);

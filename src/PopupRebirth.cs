@@ -4,13 +4,20 @@ using UnityEngine.UI;
 public class PopupRebirth : ClickableGenericButton
 {
     public Engine engine;
-    public GameObject ButtonClose;
+    public Text TextTitle, TextInfo, TextToken;
+    public GameObject ButtonStartRebirth, ButtonClose;
+    public Text TextStartRebirth, TextClose;
 
     public void ShowPopup()
     {
         gameObject.SetActive(true);
         engine.TherePopup = true;
         engine.BlackScreenPopup.SetActive(true);
+        TextTitle.text = LanguageManager.GetStringUI("Rebirth");
+        TextInfo.text = LanguageManager.GetStringUI("RebirthInfo");
+        TextToken.text = engine.pdb.getRebirthTokenReward().print();
+        TextStartRebirth.text = LanguageManager.GetStringUI("startRebirth");
+        TextClose.text = LanguageManager.GetStringUI("CLOSE");
     }
 
     public void HidePopup()
@@ -22,9 +29,56 @@ public class PopupRebirth : ClickableGenericButton
 
     public override void ButtonClick(string what)
     {
-        if (what == "ButtonClose")
+        if (what == "ButtonStartRebirth")
         {
             HidePopup();
+            StartRebirth();
+            SoundManager.playAudio("sfxStar");
         }
+        else if (what == "ButtonClose")
+        {
+            HidePopup();
+            SoundManager.playAudio("sfxClick");
+        }
+    }
+
+    void StartRebirth()
+    {
+        PlayerDatabase pdb = engine.pdb;
+        pdb.playerRebirthToken += pdb.getRebirthTokenReward();
+        pdb.rebirthCounter++;
+        pdb.playerCurrentStage = 1;
+        pdb.playerCurrentMiniStage = 1;
+        pdb.playerLocation = PlayerDatabase.enumLocation.Forest;
+        pdb.playerGold = 0;
+        pdb.setAutoProgress(true);
+        foreach (Medal m in pdb.ArrayMedal)
+        {
+            m.ResetLevel();
+        }
+        pdb.CalculateNewAttack();
+
+        EnemyPrefab enemy = engine.selectedEnemyPrefab;
+        if (enemy != null)
+        {
+            enemy.CancelInvoke();
+            enemy.timerAvailable();
+            engine.selectedEnemyPrefab = null;
+        }
+        engine.bossCountdown = 0f;
+        engine.ToggleBossUI(false);
+        engine.HideButtonFightBoss();
+        engine.SetIsPlaying(true, "rebirth");
+        engine.SpawnNewEnemy();
+
+        engine.RefreshGold();
+        engine.RefreshBackground();
+        engine.RefreshLevelProgress(false);
+        engine.RefreshAllMedalPrefab();
+        engine.RefreshButtonTopLeft();
+        engine.RefreshBottomTab();
+        pdb.TryClearAchievement(Achievement.enumNumberUsed.rebirthCounter, pdb.rebirthCounter, engine);
+        engine.ChangeTab("ButtonTabGuardian");
+        BossManager.sharedBossManager.SaveGame(0);
     }
 }
