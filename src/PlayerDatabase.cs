@@ -444,6 +444,11 @@ public class PlayerDatabase
         return total;
     }
 
+    public int getCraftingTimeSeconds(int hours)
+    {
+        return (int)(hours * 3600 * (1f - getEquipmentStats(Equipment.enumStatsSkill.CraftingTime) / 100f));
+    }
+
     public void AddRefineStone(int howMany)
     {
         for (int i = 0; i < howMany; i++)
