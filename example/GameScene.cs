@@ -79,6 +79,14 @@ public static class GameScene
         group(engine.TabEquipment, engine.TextEquipment, engine.ButtonStartCrafting, engine.ImageCostume, engine.HolderProgressCrafting);
         group(engine.ButtonStartCrafting, engine.TextCraftNew);
         group(engine.HolderProgressCrafting, engine.ProgressGreen, engine.TextTimerCraft, engine.TextDiamondInstant, engine.TextSpeedUp);
+        PopupEquipmentInfo equipmentInfo = engine.popupEquipmentInfo;
+        group(equipmentInfo.HolderRefine, equipmentInfo.TextRefineMaterials, equipmentInfo.ContentRefine,
+            equipmentInfo.ButtonProcessRefine, equipmentInfo.ButtonCancel);
+        group(equipmentInfo.ButtonProcessRefine, equipmentInfo.TextProcessRefine);
+        group(equipmentInfo.ButtonCancel, equipmentInfo.TextCancel);
+        group(equipmentInfo.ButtonChange, equipmentInfo.TextChange);
+        group(equipmentInfo.ButtonRefine, equipmentInfo.TextRefine);
+        group(engine.popupEquipmentInventory.ButtonEquip, engine.popupEquipmentInventory.TextEquip);
         group(engine.TabShop, engine.ButtonDiamondTab, engine.ButtonWatchVideosTab, engine.ButtonInappTab, engine.ButtonCostumeTab,
             engine.DiamondTab, engine.WatchVideoTab, engine.InappTab, engine.CostumeTab);
         group(engine.DiamondTab, engine.TextPriceDiamond100, engine.TextPriceDiamond250, engine.TextPriceDiamond600, engine.TextPriceDiamond1400, engine.TextPriceDiamond3200);
