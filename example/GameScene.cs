@@ -36,9 +36,10 @@ public static class GameScene
     static void buildEngine(Engine engine)
     {
         clear(ref engine.selectedEnemyPrefab);
-        clear(ref engine.TempPrefabShop);
-        engine.ShopCostumeBlueJacket.desc = "BlueJacketShop";
-        engine.ShopCostumeBlueJacket.transform.SetParent(engine.CostumeTab.transform);
+        //The inspector filled it with the scene's only PrefabShop then, the Blue Jacket row: unset, not destroyed.
+        engine.TempPrefabShop = null;
+        buildShop(engine);
+        engine.Hero.ParticleDoubleAtkAds.SetActive(false);
 
         for (int i = 1; i <= 6; i++)
         {
@@ -99,6 +100,51 @@ public static class GameScene
             }
         }
         engine.BlackScreenPopup.SetActive(false);
+    }
+
+    //Each PrefabShop row as designers set it: its tab, desc, price in diamonds, levelReq and inapp_string.
+    static readonly (string tab, string desc, int price, int levelReq, string inapp)[] ShopRows =
+    {
+        ("DiamondTab", "ShopLotsGold", 30, 0, ""),
+        ("DiamondTab", "Shop2Medals", 50, 0, ""),
+        ("DiamondTab", "Shop12Medals", 250, 0, ""),
+        ("DiamondTab", "Shop60Medals", 1000, 0, ""),
+        ("DiamondTab", "ShopRefineStone", 30, 30, ""),
+        ("DiamondTab", "ShopGoldMultiplier", 1500, 0, ""),
+        ("DiamondTab", "ShopAtkMultiplier", 2000, 0, ""),
+        ("DiamondTab", "ShopRebornMultiplier", 1500, 50, ""),
+        ("InappTab", "CashDoubleAttack", 0, 0, "double_atk"),
+        ("InappTab", "shopNoMoreAds", 0, 0, "no_ads"),
+        ("CostumeTab", "BlueJacketShop", 0, 0, "costume_blue_jacket"),
+        ("CostumeTab", "PinkySoldierShop", 0, 0, ""),
+        ("CostumeTab", "BeaterShop", 500, 0, ""),
+        ("CostumeTab", "LastGirlsShop", 500, 0, ""),
+        ("CostumeTab", "YamabukiShop", 500, 0, ""),
+        ("CostumeTab", "RedCellShop", 500, 0, ""),
+        ("CostumeTab", "SmallNinjaShop", 500, 0, ""),
+    };
+
+    static void buildShop(Engine engine)
+    {
+        GameObject[] tabs = { engine.DiamondTab, engine.InappTab, engine.CostumeTab };
+        foreach (var r in ShopRows)
+        {
+            GameObject tab = System.Array.Find(tabs, t => t.name == r.tab);
+            PrefabShop row = r.desc == "BlueJacketShop" ? engine.ShopCostumeBlueJacket : child<PrefabShop>(tab, r.desc);
+            row.transform.SetParent(tab.transform, false);
+            row.desc = r.desc;
+            row.price = r.price;
+            row.levelReq = r.levelReq;
+            row.inapp_string = r.inapp;
+            //Its own button: the inspector's filling may hand it the scene's only GenericButtonBehaviour.
+            row.ButtonCostumeChange = row.transform.Find("ButtonCostumeChange").GetComponent<GenericButtonBehaviour>();
+            if (tab != engine.CostumeTab)
+            {
+                clear(ref row.ButtonCostumeChange);
+            }
+        }
+        group(engine.TabShop, engine.shopItemManager);
+        group(engine.shopItemManager.TabShopItem, engine.shopItemManager.TextTitle);
     }
 
     static void buildChristmas(ChristmasManager christmas)

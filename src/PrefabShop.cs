@@ -383,6 +383,7 @@ public class PrefabShop : ClickableGenericButton {
 		else if (desc == "ShopGoldMultiplier") {
 			if (GetEnoughDiamond ()) {
 				if (engine.pdb.shopGoldMultiplier == false) {
+					engine.pdb.shopGoldMultiplier = true;
 					engine.TempPrefabShop = this;
 
 					engine.AddDiamond (-price);
@@ -413,6 +414,7 @@ public class PrefabShop : ClickableGenericButton {
 		else if (desc == "ShopAtkMultiplier") {
 			if (GetEnoughDiamond ()) {
 				if (engine.pdb.shopAtkMultiplier == false) {
+					engine.pdb.shopAtkMultiplier = true;
 					engine.TempPrefabShop = this;
 
 					engine.AddDiamond (-price);
