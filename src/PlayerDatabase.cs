@@ -188,7 +188,7 @@ public class PlayerDatabase
         }
         total *= 1f + skillPowersurgeNumber;
         total *= 1f + equipmentAtk / 100f;
-        total *= 1f + (ArrayCostume.Count - 1) * Tuning.costumeAtkBonus / 100f;
+        total *= 1f + getCostumeAtkBonus() / 100f;
         total *= 1 + playerRebirthToken * (Tuning.rebirthTokenAtkBonus / 100f);
         if (shopAtkMultiplier)
         {
@@ -404,6 +404,11 @@ public class PlayerDatabase
     }
 
     //=====Costume
+    public float getCostumeAtkBonus()
+    {
+        return (ArrayCostume.Count - 1) * Tuning.costumeAtkBonus;
+    }
+
     public Costume getPlayerCostume()
     {
         foreach (Costume c in ArrayCostume)
