@@ -1847,6 +1847,12 @@ public class Engine : MonoBehaviour
                 popupGetMedal.ShowPopup();
                 SoundManager.playAudio("sfxClick");
             }
+            else
+            if (what == "ButtonDailyOffer")
+            {
+                googleManager.ShowRewardAds("DailyOffer");
+                SoundManager.playAudio("sfxClick");
+            }
             //=======Boss UI
             else
             if (what == "ButtonRunBoss")
