@@ -20,7 +20,9 @@ public static class GameScene
         clear(ref jobManager.tempRefreshJob);
         for (int i = 1; i <= 3; i++)
         {
-            engine.ArrayPrefabJob.Add(child<PrefabJob>(engine.TabJob, "PrefabJob " + i));
+            PrefabJob job = child<PrefabJob>(engine.TabJob, "PrefabJob " + i);
+            job.ButtonRefreshJob.name = "ButtonRefresh";
+            engine.ArrayPrefabJob.Add(job);
         }
 
         new GameObject("HalloweenManager").AddComponent<HalloweenManager>();
@@ -90,6 +92,8 @@ public static class GameScene
         group(engine.ClockIcon, engine.ClockText);
         group(engine.ButtonFightBoss, engine.TextFightBoss);
         group(engine.HolderButtonLeftTop.gameObject, engine.ButtonGetMedal, engine.ButtonDailyOffer, engine.ButtonRebirth, engine.ButtonReorder);
+        group(engine.popupInfoText.ButtonWatchAdsSideJob, engine.popupInfoText.TextWatchAdsSideJob);
+        group(engine.popupOption.ButtonParticle, engine.popupOption.TextParticleState);
 
         foreach (Transform t in engine.transform)
         {

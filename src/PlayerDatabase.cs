@@ -271,6 +271,12 @@ public class PlayerDatabase
         return Tuning.baseAttackSpeed / speed;
     }
 
+    public double_evrac getAverageDPS(float attackSpeed)
+    {
+        float critFactor = 1f + getPlayerCriticalChance() / 1000f * (getPlayerCriticalDamage() - 1f);
+        return getPlayerDamage() * (critFactor / attackSpeed);
+    }
+
     public int getPlayerCriticalChance()
     {
         float chance = Tuning.baseCriticalChance + getGuardianNumber(Guardian.EnumGuardianType.Twice) * 10f + getEquipmentStats(Equipment.enumStatsSkill.CriticalChance) * 10f;

@@ -4,13 +4,27 @@ using UnityEngine.UI;
 public class PopupOption : ClickableGenericButton
 {
     public Engine engine;
+    public Text TextTitle, TextParticle;
+    public GameObject ButtonParticle;
+    public Text TextParticleState;
     public GameObject ButtonClose;
+    public Text TextClose;
 
     public void ShowPopup(Engine _engine)
     {
+        engine = _engine;
         gameObject.SetActive(true);
         engine.TherePopup = true;
         engine.BlackScreenPopup.SetActive(true);
+        TextTitle.text = LanguageManager.GetStringUI("Option");
+        TextParticle.text = LanguageManager.GetStringUI("Particle");
+        TextClose.text = LanguageManager.GetStringUI("CLOSE");
+        refreshParticle();
+    }
+
+    void refreshParticle()
+    {
+        TextParticleState.text = LanguageManager.GetStringUI(engine.pdb.optionParticle ? "ON" : "OFF");
     }
 
     public void HidePopup()
@@ -22,9 +36,16 @@ public class PopupOption : ClickableGenericButton
 
     public override void ButtonClick(string what)
     {
-        if (what == "ButtonClose")
+        if (what == "ButtonParticle")
+        {
+            engine.pdb.optionParticle = !engine.pdb.optionParticle;
+            refreshParticle();
+            SoundManager.playAudio("sfxClick");
+        }
+        else if (what == "ButtonClose")
         {
             HidePopup();
+            SoundManager.playAudio("sfxClick");
         }
     }
 }

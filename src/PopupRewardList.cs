@@ -1,10 +1,14 @@
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
 public class PopupRewardList : ClickableGenericButton
 {
     public Engine engine;
+    public Text TextTitle;
+    public GameObject ContentReward;
     public GameObject ButtonClose;
+    public Text TextClose;
     public static PopupRewardList sharedPopupRewardList;
 
     void Awake()
@@ -12,11 +16,24 @@ public class PopupRewardList : ClickableGenericButton
         sharedPopupRewardList = this;
     }
 
-    public void ShowPopup(string title, System.Collections.Generic.List<objectReward> rewards)
+    public void ShowPopup(string title, List<objectReward> rewards)
     {
         gameObject.SetActive(true);
         engine.TherePopup = true;
         engine.BlackScreenPopup.SetActive(true);
+        TextTitle.text = LanguageManager.GetStringUI(title);
+        TextClose.text = LanguageManager.GetStringUI("CLOSE");
+        foreach (Transform row in ContentReward.transform)
+        {
+            Destroy(row.gameObject);
+        }
+        foreach (objectReward reward in rewards)
+        {
+            GameObject prefabInstance = Instantiate(Resources.Load<GameObject>("Prefabs/PrefabReward"));
+            prefabInstance.transform.SetParent(ContentReward.transform);
+            prefabInstance.transform.localScale = new Vector3(1, 1, 1);
+            prefabInstance.GetComponent<PrefabReward>().ctr(reward);
+        }
     }
 
     public void HidePopup()
@@ -31,6 +48,7 @@ public class PopupRewardList : ClickableGenericButton
         if (what == "ButtonClose")
         {
             HidePopup();
+            SoundManager.playAudio("sfxClick");
         }
     }
 }
