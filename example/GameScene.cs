@@ -24,6 +24,7 @@ public static class GameScene
             job.ButtonRefreshJob.name = "ButtonRefresh";
             engine.ArrayPrefabJob.Add(job);
         }
+        engine.TabJob.AddComponent<VersionChecker>().thisVersion = 0.5f;
 
         new GameObject("HalloweenManager").AddComponent<HalloweenManager>();
         buildChristmas(new GameObject("ChristmasManager").AddComponent<ChristmasManager>());
@@ -46,6 +47,7 @@ public static class GameScene
         {
             engine.arrayMedalPrefab.Add(child<MedalPrefab>(engine.TabMedal, "MedalPrefab " + i));
             engine.arrayButtonSkill.Add(child<ButtonSkill>(engine.HolderSkill, "ButtonSkill" + i));
+            engine.arrayButtonSkill[i - 1].transform.Find("ParticleON").gameObject.AddComponent<RotateForever>().spd = 2f;
         }
         for (int i = 1; i <= 2; i++)
         {
@@ -54,6 +56,7 @@ public static class GameScene
         for (int i = 1; i <= 3; i++)
         {
             engine.ArrayEnemy.Add(child<EnemyPrefab>(engine.gameObject, "Enemy " + i));
+            engine.ArrayEnemy[i - 1].gameObject.AddComponent<Damageable>();
         }
         for (int i = 1; i <= 5; i++)
         {
@@ -94,6 +97,17 @@ public static class GameScene
         group(engine.HolderButtonLeftTop.gameObject, engine.ButtonGetMedal, engine.ButtonDailyOffer, engine.ButtonRebirth, engine.ButtonReorder);
         group(engine.popupInfoText.ButtonWatchAdsSideJob, engine.popupInfoText.TextWatchAdsSideJob);
         group(engine.popupOption.ButtonParticle, engine.popupOption.TextParticleState);
+
+        if (Tuning.ShowFPS)
+        {
+            engine.gameObject.AddComponent<FPSDisplay>();
+        }
+        child<Image>(engine.popupLoading, "ImageLoading").gameObject.AddComponent<RotateForever_nonParticle>().spd = -5f;
+        ChangeColorOvertime clockBlink = engine.ClockText.gameObject.AddComponent<ChangeColorOvertime>();
+        clockBlink.color1 = Color.white;
+        clockBlink.color2 = Misc.GetColor(255f, 80f, 80f);
+        clockBlink.timeDelay = 0.5f;
+        engine.ParticleDash.AddComponent<DisableOnPlay>();
 
         foreach (Transform t in engine.transform)
         {
