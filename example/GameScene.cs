@@ -26,7 +26,11 @@ public static class GameScene
         new GameObject("HalloweenManager").AddComponent<HalloweenManager>();
         buildChristmas(new GameObject("ChristmasManager").AddComponent<ChristmasManager>());
         LunarNewYearManager lunar = new GameObject("LunarNewYearManager").AddComponent<LunarNewYearManager>();
-        group(lunar.LunarNewYearBundleBanner, lunar.TextPriceBanner, lunar.TextLunarNewYearBundleAvailable, lunar.TextLater);
+        GameObject bannerLunar = child<Image>(lunar.LunarNewYearBundleBanner, "BannerLunarNewYearBundle").gameObject;
+        GameObject laterLunar = child<Image>(lunar.LunarNewYearBundleBanner, "ButtonLater").gameObject;
+        group(lunar.LunarNewYearBundleBanner, lunar.TextLunarNewYearBundleAvailable);
+        group(bannerLunar, lunar.TextPriceBanner);
+        group(laterLunar, lunar.TextLater);
         group(lunar.HolderLunarDecoration, lunar.LunarDecoration_1, lunar.LunarDecoration_2);
         new GameObject("PopupRewardList").AddComponent<PopupRewardList>().gameObject.SetActive(false);
         new GameObject("ClickableCat").AddComponent<ClickableCat>();
@@ -90,6 +94,16 @@ public static class GameScene
         group(engine.ClockIcon, engine.ClockText);
         group(engine.ButtonFightBoss, engine.TextFightBoss);
         group(engine.HolderButtonLeftTop.gameObject, engine.ButtonGetMedal, engine.ButtonDailyOffer, engine.ButtonRebirth, engine.ButtonReorder);
+        foreach (string keyword in new[] { "LittleWitchCostumeShop", "GoldWeaponShop", "PurpleWeaponShop", "DiamondHalloweenShop", "RebirthTokenHalloweenShop", "WhistleShop" })
+        {
+            PrefabHalloweenReward reward = child<PrefabHalloweenReward>(engine.popupHalloween.gameObject, keyword);
+            reward.keywordItem = keyword;
+            group(reward.PumpkinObject, reward.TextPumpkin);
+            group(reward.CandyObject, reward.TextCandy);
+            group(reward.WitchHatObject, reward.TextWitchHat);
+            group(reward.ButtonTrade, reward.TextTrade);
+            engine.popupHalloween.arrayPrefabHalloweenReward.Add(reward);
+        }
 
         foreach (Transform t in engine.transform)
         {
@@ -103,16 +117,41 @@ public static class GameScene
 
     static void buildChristmas(ChristmasManager christmas)
     {
-        for (int i = 0; i < 4; i++)
+        for (int i = 1; i <= 4; i++)
         {
-            christmas.TextTimeProduce.Add(child<Text>(christmas.HolderProduce, "TextTimeProduce " + (i + 1)));
-            christmas.TextToyProduce.Add(child<Text>(christmas.HolderProduce, "TextToyProduce " + (i + 1)));
+            GameObject button = child<Image>(christmas.HolderProduce, "ButtonProduce" + i).gameObject;
+            christmas.TextTimeProduce.Add(child<Text>(button, "TextTimeProduce " + i));
+            christmas.TextToyProduce.Add(child<Text>(button, "TextToyProduce " + i));
         }
-        group(christmas.PopupChristmasEvent, christmas.TextTitleChristmasEvent, christmas.TextProduceToys, christmas.TextCheckReward,
+        for (int i = 1; i <= 12; i++)
+        {
+            christmas.arrayRewardToys.Add(child<PrefabToysChristmasEvent>(christmas.HolderRewardToy, "RewardToy " + i));
+            PrefabRewardChristmasEvent reward = child<PrefabRewardChristmasEvent>(christmas.PopupCheckReward, "RewardChristmas " + i);
+            reward.thisIndex = i;
+            clear(ref reward.ButtonClaimButt);
+            group(reward.ButtonClaim.gameObject, reward.TextClaim);
+            christmas.arrayPrefabRewardChristmasEvent.Add(reward);
+        }
+        for (int i = 1; i <= 36; i++)
+        {
+            christmas.arrayPrefabToysChristmasEvent.Add(child<PrefabToysChristmasEvent>(christmas.PopupChristmasEvent, "Toy " + i));
+        }
+        GameObject checkReward = child<Image>(christmas.PopupChristmasEvent, "ButtonCheckReward").gameObject;
+        child<Image>(christmas.PopupChristmasEvent, "ButtonInfoChristmasEvent");
+        child<Image>(christmas.PopupChristmasEvent, "ButtonCloseChristmasEvent");
+        GameObject producing = child<Image>(christmas.HolderProcess, "producing_bg").gameObject;
+        child<Image>(christmas.HolderRewardToy, "ButtonOkayProduce");
+        GameObject banner = child<Image>(christmas.ChristmasBundleBanner, "BannerChristmasBundle").gameObject;
+        GameObject later = child<Image>(christmas.ChristmasBundleBanner, "ButtonLater").gameObject;
+        group(christmas.PopupChristmasEvent, christmas.TextTitleChristmasEvent, christmas.TextProduceToys,
             christmas.HolderProduce, christmas.HolderProcess, christmas.HolderRewardToy, christmas.PopupCheckReward);
-        group(christmas.HolderProcess, christmas.TextProducing, christmas.producing_bar, christmas.TextTimeProcess);
+        group(checkReward, christmas.TextCheckReward);
+        group(christmas.HolderProcess, christmas.TextProducing, christmas.TextTimeProcess);
+        group(producing, christmas.producing_bar);
         group(christmas.PopupCheckReward, christmas.ProgressUnlockBar, christmas.TextUnlockedReward);
-        group(christmas.ChristmasBundleBanner, christmas.TextPriceBanner, christmas.TextChristmasBundleAvailable, christmas.TextLater);
+        group(christmas.ChristmasBundleBanner, christmas.TextChristmasBundleAvailable);
+        group(banner, christmas.TextPriceBanner);
+        group(later, christmas.TextLater);
         christmas.PopupChristmasEvent.SetActive(false);
     }
 

@@ -1939,6 +1939,12 @@ public class Engine : MonoBehaviour
                 SoundManager.playAudio("sfxClick");
             }
             else
+            if (what == "ButtonHalloween")
+            {
+                popupHalloween.ShowPopup();
+                SoundManager.playAudio("sfxClick");
+            }
+            else
             if (what == "ButtonDiamondTab")
             {
                 DiamondTab.SetActive(true);
