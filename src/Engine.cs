@@ -1946,6 +1946,12 @@ public class Engine : MonoBehaviour
                 SoundManager.playAudio("sfxClick");
             }
             else
+            if (what == "ButtonHalloween")
+            {
+                popupHalloween.ShowPopup();
+                SoundManager.playAudio("sfxClick");
+            }
+            else
             if (what == "ButtonDiamondTab")
             {
                 DiamondTab.SetActive(true);
