@@ -21,6 +21,7 @@ public class GoogleManager : MonoBehaviour
     void Awake()
     {
         sharedGoogleManager = this;
+        RewardBasedVideoAd.Instance.OnAdRewarded += HandleRewardBasedVideoRewarded;
     }
 
     public void AuthenticateGPGS()
@@ -46,7 +47,6 @@ public class GoogleManager : MonoBehaviour
     public void AdmobAuthenticate()
     {
         MobileAds.Initialize(appId);
-        RewardBasedVideoAd.Instance.OnAdRewarded += HandleRewardBasedVideoRewarded;
         bannerView = new BannerView(bannerAdUnitId, AdSize.Banner, AdPosition.Bottom);
         RequestRewardBasedVideo();
     }
