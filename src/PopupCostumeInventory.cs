@@ -2,9 +2,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
-public class PopupCostumeInventory : ClickableGenericButton
+public class PopupCostumeInventory : _PopupParent
 {
-    public Engine engine;
     public Text TextTitle, TextOwned, TextAtkBonus;
     public GameObject ContentCostume;
     public GameObject ButtonClose;
@@ -13,9 +12,7 @@ public class PopupCostumeInventory : ClickableGenericButton
 
     public void ShowPopup()
     {
-        gameObject.SetActive(true);
-        engine.TherePopup = true;
-        engine.BlackScreenPopup.SetActive(true);
+        OpenPopup();
         TextTitle.text = LanguageManager.GetStringUI("CHANGE COSTUME");
         TextClose.text = LanguageManager.GetStringUI("CLOSE");
         RefreshUI();
@@ -52,13 +49,6 @@ public class PopupCostumeInventory : ClickableGenericButton
         engine.RefreshTabEquipment();
         engine.Hero.ForceUpdate();
         RefreshUI();
-    }
-
-    public void HidePopup()
-    {
-        gameObject.SetActive(false);
-        engine.TherePopup = false;
-        engine.BlackScreenPopup.SetActive(false);
     }
 
     public override void ButtonClick(string what)

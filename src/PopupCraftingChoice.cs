@@ -1,18 +1,15 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class PopupCraftingChoice : ClickableGenericButton
+public class PopupCraftingChoice : _PopupParent
 {
-    public Engine engine;
     public Text TextTitle, TextInfo;
     public GameObject ButtonCraft1, ButtonCraft4, ButtonCraft8, ButtonClose;
     public Text TextCraft1, TextCraft4, TextCraft8, TextClose;
 
     public void ShowPopup()
     {
-        gameObject.SetActive(true);
-        engine.TherePopup = true;
-        engine.BlackScreenPopup.SetActive(true);
+        OpenPopup();
         TextTitle.text = LanguageManager.GetStringUI("CRAFTING");
         TextInfo.text = LanguageManager.GetStringUI("craftingInfo");
         TextCraft1.text = LanguageManager.GetStringUI("Craft 1 hour");
@@ -32,13 +29,6 @@ public class PopupCraftingChoice : ClickableGenericButton
         SoundManager.playAudio("sfxClick");
     }
 
-    public void HidePopup()
-    {
-        gameObject.SetActive(false);
-        engine.TherePopup = false;
-        engine.BlackScreenPopup.SetActive(false);
-    }
-
     public override void ButtonClick(string what)
     {
         if (what == "ButtonCraft1")
@@ -53,10 +43,9 @@ public class PopupCraftingChoice : ClickableGenericButton
         {
             StartCrafting(8);
         }
-        else if (what == "ButtonClose")
+        else
         {
-            HidePopup();
-            SoundManager.playAudio("sfxClick");
+            base.ButtonClick(what);
         }
     }
 }

@@ -1,9 +1,8 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class PopupCraftingComplete : ClickableGenericButton
+public class PopupCraftingComplete : _PopupParent
 {
-    public Engine engine;
     public Text TextTitle, TextName, TextLevel, TextStats;
     public Image ImageBg, ImageEquipment;
     public GameObject ButtonOk;
@@ -11,9 +10,7 @@ public class PopupCraftingComplete : ClickableGenericButton
 
     public void ShowPopup(Equipment equipment)
     {
-        gameObject.SetActive(true);
-        engine.TherePopup = true;
-        engine.BlackScreenPopup.SetActive(true);
+        OpenPopup();
         TextTitle.text = LanguageManager.GetStringUI("CRAFTING COMPLETE");
         TextName.text = equipment.GetName();
         TextName.color = equipment.getRarityColor();
@@ -22,13 +19,6 @@ public class PopupCraftingComplete : ClickableGenericButton
         ImageBg.color = equipment.getRarityColor();
         ImageEquipment.sprite = AssetManager.GetSprite(equipment.SpriteName);
         TextOk.text = "OK";
-    }
-
-    public void HidePopup()
-    {
-        gameObject.SetActive(false);
-        engine.TherePopup = false;
-        engine.BlackScreenPopup.SetActive(false);
     }
 
     public override void ButtonClick(string what)

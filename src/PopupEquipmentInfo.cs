@@ -2,9 +2,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
-public class PopupEquipmentInfo : ClickableGenericButton
+public class PopupEquipmentInfo : _PopupParent
 {
-    public Engine engine;
     public Text TextName, TextLevel, TextExp, TextStats, TextSet;
     public Image ImageBg, ImageEquipment;
     public GameObject ButtonChange, ButtonRefine, ButtonClose;
@@ -17,9 +16,7 @@ public class PopupEquipmentInfo : ClickableGenericButton
 
     public void ShowPopup(Equipment equipment)
     {
-        gameObject.SetActive(true);
-        engine.TherePopup = true;
-        engine.BlackScreenPopup.SetActive(true);
+        OpenPopup();
         thisEquipment = equipment != null && !string.IsNullOrEmpty(equipment.nama) ? equipment : null;
         materials.Clear();
         TextChange.text = LanguageManager.GetStringUI("CHANGE");
@@ -150,12 +147,10 @@ public class PopupEquipmentInfo : ClickableGenericButton
         SoundManager.playAudio("sfxStar");
     }
 
-    public void HidePopup()
+    public override void HidePopup()
     {
         ClearMaterials();
-        gameObject.SetActive(false);
-        engine.TherePopup = false;
-        engine.BlackScreenPopup.SetActive(false);
+        base.HidePopup();
     }
 
     public override void ButtonClick(string what)

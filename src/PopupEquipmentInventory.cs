@@ -2,9 +2,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
-public class PopupEquipmentInventory : ClickableGenericButton
+public class PopupEquipmentInventory : _PopupParent
 {
-    public Engine engine;
     public Text TextTitle, TextEmpty;
     public GameObject ContentInventory;
     public GameObject ButtonEquip, ButtonClose;
@@ -14,9 +13,7 @@ public class PopupEquipmentInventory : ClickableGenericButton
 
     public void ShowPopup()
     {
-        gameObject.SetActive(true);
-        engine.TherePopup = true;
-        engine.BlackScreenPopup.SetActive(true);
+        OpenPopup();
         TextTitle.text = LanguageManager.GetStringUI("CHANGE EQUIPMENT");
         TextEquip.text = LanguageManager.GetStringUI("EQUIP");
         TextClose.text = LanguageManager.GetStringUI("CLOSE");
@@ -96,13 +93,6 @@ public class PopupEquipmentInventory : ClickableGenericButton
         engine.RefreshTabEquipment();
     }
 
-    public void HidePopup()
-    {
-        gameObject.SetActive(false);
-        engine.TherePopup = false;
-        engine.BlackScreenPopup.SetActive(false);
-    }
-
     public override void ButtonClick(string what)
     {
         if (what.StartsWith("PrefabEquipmentInventory "))
@@ -116,10 +106,9 @@ public class PopupEquipmentInventory : ClickableGenericButton
             HidePopup();
             SoundManager.playAudio("sfxClick_2");
         }
-        else if (what == "ButtonClose")
+        else
         {
-            HidePopup();
-            SoundManager.playAudio("sfxClick");
+            base.ButtonClick(what);
         }
     }
 }

@@ -1,9 +1,8 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class PopupFeatureLocked : ClickableGenericButton
+public class PopupFeatureLocked : _PopupParent
 {
-    public Engine engine;
     public Text TextInfo;
     public GameObject ButtonClose;
     public Text TextClose;
@@ -20,26 +19,8 @@ public class PopupFeatureLocked : ClickableGenericButton
 
     void open(string info)
     {
-        gameObject.SetActive(true);
-        engine.TherePopup = true;
-        engine.BlackScreenPopup.SetActive(true);
+        OpenPopup();
         TextInfo.text = info;
         TextClose.text = LanguageManager.GetStringUI("CLOSE");
-    }
-
-    public void HidePopup()
-    {
-        gameObject.SetActive(false);
-        engine.TherePopup = false;
-        engine.BlackScreenPopup.SetActive(false);
-    }
-
-    public override void ButtonClick(string what)
-    {
-        if (what == "ButtonClose")
-        {
-            HidePopup();
-            SoundManager.playAudio("sfxClick");
-        }
     }
 }

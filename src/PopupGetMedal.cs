@@ -1,9 +1,8 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class PopupGetMedal : ClickableGenericButton
+public class PopupGetMedal : _PopupParent
 {
-    public Engine engine;
     public Text TextTitle, TextName, TextStack;
     public Image ImageMedal;
     public GameObject ButtonOpen, ButtonOpenAnother, ButtonClose;
@@ -11,9 +10,7 @@ public class PopupGetMedal : ClickableGenericButton
 
     public void ShowPopup()
     {
-        gameObject.SetActive(true);
-        engine.TherePopup = true;
-        engine.BlackScreenPopup.SetActive(true);
+        OpenPopup();
         TextTitle.text = string.Empty;
         TextName.text = string.Empty;
         TextStack.text = string.Empty;
@@ -52,23 +49,15 @@ public class PopupGetMedal : ClickableGenericButton
         SoundManager.playAudio("sfxStar");
     }
 
-    public void HidePopup()
-    {
-        gameObject.SetActive(false);
-        engine.TherePopup = false;
-        engine.BlackScreenPopup.SetActive(false);
-    }
-
     public override void ButtonClick(string what)
     {
         if (what == "ButtonOpen" || what == "ButtonOpenAnother")
         {
             OpenMedal();
         }
-        else if (what == "ButtonClose")
+        else
         {
-            HidePopup();
-            SoundManager.playAudio("sfxClick");
+            base.ButtonClick(what);
         }
     }
 }

@@ -1,9 +1,8 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class PopupGuardian : ClickableGenericButton
+public class PopupGuardian : _PopupParent
 {
-    public Engine engine;
     public Image ImageGuardian;
     public Text TextName, TextLevel;
     public Text TextCurrentLevel, TextCurrentDesc, TextNextLevel, TextNextDesc;
@@ -15,9 +14,7 @@ public class PopupGuardian : ClickableGenericButton
     public void ShowPopup(Guardian guardian)
     {
         thisGuardian = guardian;
-        gameObject.SetActive(true);
-        engine.TherePopup = true;
-        engine.BlackScreenPopup.SetActive(true);
+        OpenPopup();
         RefreshUI();
     }
 
@@ -44,23 +41,15 @@ public class PopupGuardian : ClickableGenericButton
         ButtonUpgrade.GetComponent<GenericButtonBehaviour>().SetButtonState(canPay);
     }
 
-    public void HidePopup()
-    {
-        gameObject.SetActive(false);
-        engine.TherePopup = false;
-        engine.BlackScreenPopup.SetActive(false);
-    }
-
     public override void ButtonClick(string what)
     {
         if (what == "ButtonUpgrade")
         {
             Upgrade();
         }
-        else if (what == "ButtonClose")
+        else
         {
-            HidePopup();
-            SoundManager.playAudio("sfxClick");
+            base.ButtonClick(what);
         }
     }
 

@@ -2,9 +2,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
-public class PopupHalloween : ClickableGenericButton
+public class PopupHalloween : _PopupParent
 {
-    public Engine engine;
     public Text TextTitle;
     public Text TextPumpkin, TextCandy, TextWitchHat;
     public GameObject ButtonClose;
@@ -12,9 +11,7 @@ public class PopupHalloween : ClickableGenericButton
 
     public void ShowPopup()
     {
-        gameObject.SetActive(true);
-        engine.TherePopup = true;
-        engine.BlackScreenPopup.SetActive(true);
+        OpenPopup();
         TextTitle.text = LanguageManager.GetStringUI("HALLOWEEN EVENT");
         RefreshUI();
     }
@@ -27,22 +24,6 @@ public class PopupHalloween : ClickableGenericButton
         foreach (PrefabHalloweenReward reward in arrayPrefabHalloweenReward)
         {
             reward.ctr(engine);
-        }
-    }
-
-    public void HidePopup()
-    {
-        gameObject.SetActive(false);
-        engine.TherePopup = false;
-        engine.BlackScreenPopup.SetActive(false);
-    }
-
-    public override void ButtonClick(string what)
-    {
-        if (what == "ButtonClose")
-        {
-            HidePopup();
-            SoundManager.playAudio("sfxClick");
         }
     }
 }

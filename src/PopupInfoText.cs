@@ -1,9 +1,8 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class PopupInfoText : ClickableGenericButton
+public class PopupInfoText : _PopupParent
 {
-    public Engine engine;
     public Text TextTitle, TextInfo;
     public Image ImageIcon;
     public GameObject ButtonClose, ButtonWatchAdsSideJob;
@@ -11,9 +10,7 @@ public class PopupInfoText : ClickableGenericButton
 
     public void ShowPopup(string title, string desc)
     {
-        gameObject.SetActive(true);
-        engine.TherePopup = true;
-        engine.BlackScreenPopup.SetActive(true);
+        OpenPopup();
         ImageIcon.gameObject.SetActive(false);
         ButtonWatchAdsSideJob.SetActive(false);
         TextTitle.text = LanguageManager.GetStringUI(title);
@@ -54,13 +51,6 @@ public class PopupInfoText : ClickableGenericButton
     {
         ButtonWatchAdsSideJob.SetActive(true);
         TextWatchAdsSideJob.text = LanguageManager.GetStringUI("WatchAdsSideJob");
-    }
-
-    public void HidePopup()
-    {
-        gameObject.SetActive(false);
-        engine.TherePopup = false;
-        engine.BlackScreenPopup.SetActive(false);
     }
 
     public override void ButtonClick(string what)

@@ -1,18 +1,15 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class PopupMaidStats : ClickableGenericButton
+public class PopupMaidStats : _PopupParent
 {
-    public Engine engine;
     public Text TextTitle, TextStats;
     public GameObject ButtonClose;
     public Text TextClose;
 
     public void ShowPopup()
     {
-        gameObject.SetActive(true);
-        engine.TherePopup = true;
-        engine.BlackScreenPopup.SetActive(true);
+        OpenPopup();
         PlayerDatabase pdb = engine.pdb;
         float attackSpeed = pdb.getPlayerAttackSpeed(engine);
         TextTitle.text = LanguageManager.GetStringUI("MAID STATS");
@@ -42,21 +39,5 @@ public class PopupMaidStats : ClickableGenericButton
     static string percent(float value)
     {
         return value.ToString("0.##") + "%";
-    }
-
-    public void HidePopup()
-    {
-        gameObject.SetActive(false);
-        engine.TherePopup = false;
-        engine.BlackScreenPopup.SetActive(false);
-    }
-
-    public override void ButtonClick(string what)
-    {
-        if (what == "ButtonClose")
-        {
-            HidePopup();
-            SoundManager.playAudio("sfxClick");
-        }
     }
 }

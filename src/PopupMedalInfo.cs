@@ -3,9 +3,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
-public class PopupMedalInfo : ClickableGenericButton
+public class PopupMedalInfo : _PopupParent
 {
-    public Engine engine;
     public Image ImageMedal;
     public Text TextName, TextLevel, TextAttack, TextStack;
     public List<Image> arrayImageSkill = new List<Image>();
@@ -21,9 +20,7 @@ public class PopupMedalInfo : ClickableGenericButton
 
     public void ShowPopup(Medal medal)
     {
-        gameObject.SetActive(true);
-        engine.TherePopup = true;
-        engine.BlackScreenPopup.SetActive(true);
+        OpenPopup();
         thisMedal = medal;
         selectedItem = null;
         TextUse.text = LanguageManager.GetStringUI("USE");
@@ -139,7 +136,7 @@ public class PopupMedalInfo : ClickableGenericButton
         SoundManager.playAudio("sfxStar");
     }
 
-    public void HidePopup()
+    public override void HidePopup()
     {
         gameObject.SetActive(false);
     }
@@ -150,10 +147,9 @@ public class PopupMedalInfo : ClickableGenericButton
         {
             UseItem();
         }
-        else if (what == "ButtonClose")
+        else
         {
-            HidePopup();
-            SoundManager.playAudio("sfxClick");
+            base.ButtonClick(what);
         }
     }
 }

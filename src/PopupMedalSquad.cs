@@ -2,9 +2,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
-public class PopupMedalSquad : ClickableGenericButton
+public class PopupMedalSquad : _PopupParent
 {
-    public Engine engine;
     public Text TextTitle, TextDesc, TextHelp;
     public List<PrefabMedalSquad> arrayPrefabMedalSquad = new List<PrefabMedalSquad>();
     public GameObject ButtonClose;
@@ -12,9 +11,7 @@ public class PopupMedalSquad : ClickableGenericButton
 
     public void ShowPopup()
     {
-        gameObject.SetActive(true);
-        engine.TherePopup = true;
-        engine.BlackScreenPopup.SetActive(true);
+        OpenPopup();
         TextTitle.text = LanguageManager.GetStringUI("EDIT TEAM TITLE");
         TextDesc.text = LanguageManager.GetStringUI("Edit Team Desc");
         TextHelp.text = LanguageManager.GetStringUI("Edit Team Help");
@@ -36,17 +33,8 @@ public class PopupMedalSquad : ClickableGenericButton
         what.ctr(this, engine);
     }
 
-    public void HidePopup()
+    public override void HidePopup()
     {
         gameObject.SetActive(false);
-    }
-
-    public override void ButtonClick(string what)
-    {
-        if (what == "ButtonClose")
-        {
-            HidePopup();
-            SoundManager.playAudio("sfxClick");
-        }
     }
 }

@@ -1,9 +1,8 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class PopupOption : ClickableGenericButton
+public class PopupOption : _PopupParent
 {
-    public Engine engine;
     public Text TextTitle, TextParticle;
     public GameObject ButtonParticle;
     public Text TextParticleState;
@@ -13,9 +12,7 @@ public class PopupOption : ClickableGenericButton
     public void ShowPopup(Engine _engine)
     {
         engine = _engine;
-        gameObject.SetActive(true);
-        engine.TherePopup = true;
-        engine.BlackScreenPopup.SetActive(true);
+        OpenPopup();
         TextTitle.text = LanguageManager.GetStringUI("Option");
         TextParticle.text = LanguageManager.GetStringUI("Particle");
         TextClose.text = LanguageManager.GetStringUI("CLOSE");
@@ -27,13 +24,6 @@ public class PopupOption : ClickableGenericButton
         TextParticleState.text = LanguageManager.GetStringUI(engine.pdb.optionParticle ? "ON" : "OFF");
     }
 
-    public void HidePopup()
-    {
-        gameObject.SetActive(false);
-        engine.TherePopup = false;
-        engine.BlackScreenPopup.SetActive(false);
-    }
-
     public override void ButtonClick(string what)
     {
         if (what == "ButtonParticle")
@@ -42,10 +32,9 @@ public class PopupOption : ClickableGenericButton
             refreshParticle();
             SoundManager.playAudio("sfxClick");
         }
-        else if (what == "ButtonClose")
+        else
         {
-            HidePopup();
-            SoundManager.playAudio("sfxClick");
+            base.ButtonClick(what);
         }
     }
 }

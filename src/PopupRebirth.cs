@@ -1,30 +1,20 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class PopupRebirth : ClickableGenericButton
+public class PopupRebirth : _PopupParent
 {
-    public Engine engine;
     public Text TextTitle, TextInfo, TextToken;
     public GameObject ButtonStartRebirth, ButtonClose;
     public Text TextStartRebirth, TextClose;
 
     public void ShowPopup()
     {
-        gameObject.SetActive(true);
-        engine.TherePopup = true;
-        engine.BlackScreenPopup.SetActive(true);
+        OpenPopup();
         TextTitle.text = LanguageManager.GetStringUI("Rebirth");
         TextInfo.text = LanguageManager.GetStringUI("RebirthInfo");
         TextToken.text = engine.pdb.getRebirthTokenReward().print();
         TextStartRebirth.text = LanguageManager.GetStringUI("startRebirth");
         TextClose.text = LanguageManager.GetStringUI("CLOSE");
-    }
-
-    public void HidePopup()
-    {
-        gameObject.SetActive(false);
-        engine.TherePopup = false;
-        engine.BlackScreenPopup.SetActive(false);
     }
 
     public override void ButtonClick(string what)
@@ -35,10 +25,9 @@ public class PopupRebirth : ClickableGenericButton
             StartRebirth();
             SoundManager.playAudio("sfxStar");
         }
-        else if (what == "ButtonClose")
+        else
         {
-            HidePopup();
-            SoundManager.playAudio("sfxClick");
+            base.ButtonClick(what);
         }
     }
 

@@ -2,9 +2,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
-public class PopupReorder : ClickableGenericButton
+public class PopupReorder : _PopupParent
 {
-    public Engine engine;
     public Text TextTitle, TextActive, TextReserve, TextHelp;
     public GameObject ContentActive, ContentReserve;
     public GameObject HelperDrag;
@@ -18,9 +17,7 @@ public class PopupReorder : ClickableGenericButton
 
     public void ShowPopup()
     {
-        gameObject.SetActive(true);
-        engine.TherePopup = true;
-        engine.BlackScreenPopup.SetActive(true);
+        OpenPopup();
         TextTitle.text = LanguageManager.GetStringUI("Reorder Medal");
         TextActive.text = LanguageManager.GetStringUI("Active Medal");
         TextReserve.text = LanguageManager.GetStringUI("Reserve Medal");
@@ -86,13 +83,6 @@ public class PopupReorder : ClickableGenericButton
         }
     }
 
-    public void HidePopup()
-    {
-        gameObject.SetActive(false);
-        engine.TherePopup = false;
-        engine.BlackScreenPopup.SetActive(false);
-    }
-
     public override void ButtonClick(string what)
     {
         if (what == "ButtonEditTeam")
@@ -100,10 +90,9 @@ public class PopupReorder : ClickableGenericButton
             popupMedalSquad.ShowPopup();
             SoundManager.playAudio("sfxClick");
         }
-        else if (what == "ButtonClose")
+        else
         {
-            HidePopup();
-            SoundManager.playAudio("sfxClick");
+            base.ButtonClick(what);
         }
     }
 }

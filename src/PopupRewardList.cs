@@ -2,9 +2,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
-public class PopupRewardList : ClickableGenericButton
+public class PopupRewardList : _PopupParent
 {
-    public Engine engine;
     public Text TextTitle;
     public GameObject ContentReward;
     public GameObject ButtonClose;
@@ -18,9 +17,7 @@ public class PopupRewardList : ClickableGenericButton
 
     public void ShowPopup(string title, List<objectReward> rewards)
     {
-        gameObject.SetActive(true);
-        engine.TherePopup = true;
-        engine.BlackScreenPopup.SetActive(true);
+        OpenPopup();
         TextTitle.text = LanguageManager.GetStringUI(title);
         TextClose.text = LanguageManager.GetStringUI("CLOSE");
         foreach (Transform row in ContentReward.transform)
@@ -33,22 +30,6 @@ public class PopupRewardList : ClickableGenericButton
             prefabInstance.transform.SetParent(ContentReward.transform);
             prefabInstance.transform.localScale = new Vector3(1, 1, 1);
             prefabInstance.GetComponent<PrefabReward>().ctr(reward);
-        }
-    }
-
-    public void HidePopup()
-    {
-        gameObject.SetActive(false);
-        engine.TherePopup = false;
-        engine.BlackScreenPopup.SetActive(false);
-    }
-
-    public override void ButtonClick(string what)
-    {
-        if (what == "ButtonClose")
-        {
-            HidePopup();
-            SoundManager.playAudio("sfxClick");
         }
     }
 }

@@ -2,9 +2,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
-public class PopupSummon : ClickableGenericButton
+public class PopupSummon : _PopupParent
 {
-    public Engine engine;
     public Text TextTitle, TextName, TextDesc;
     public Image ImageGuardian;
     public GameObject ButtonClose;
@@ -35,29 +34,11 @@ public class PopupSummon : ClickableGenericButton
         engine.RefreshTabGuardian();
         BossManager.sharedBossManager.SaveGame(0);
 
-        gameObject.SetActive(true);
-        engine.TherePopup = true;
-        engine.BlackScreenPopup.SetActive(true);
+        OpenPopup();
         TextTitle.text = LanguageManager.GetStringUI("Guardian");
         TextName.text = guardian.getGuardianName();
         TextDesc.text = guardian.getGuardianDesc();
         ImageGuardian.sprite = AssetManager.GetSprite(guardian.SpriteName);
         TextClose.text = LanguageManager.GetStringUI("CLOSE");
-    }
-
-    public void HidePopup()
-    {
-        gameObject.SetActive(false);
-        engine.TherePopup = false;
-        engine.BlackScreenPopup.SetActive(false);
-    }
-
-    public override void ButtonClick(string what)
-    {
-        if (what == "ButtonClose")
-        {
-            HidePopup();
-            SoundManager.playAudio("sfxClick");
-        }
     }
 }

@@ -2,9 +2,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
-public class PopupTutorial : ClickableGenericButton
+public class PopupTutorial : _PopupParent
 {
-    public Engine engine;
     public Text TextTutorial;
     public GameObject ButtonDog, ButtonCat, ButtonClose;
     public Text TextDog, TextCat, TextClose;
@@ -39,9 +38,7 @@ public class PopupTutorial : ClickableGenericButton
         }
         currentKey = key;
         currentPage = 0;
-        gameObject.SetActive(true);
-        engine.TherePopup = true;
-        engine.BlackScreenPopup.SetActive(true);
+        OpenPopup();
         refreshPage();
     }
 
@@ -81,13 +78,11 @@ public class PopupTutorial : ClickableGenericButton
         else if (key == "equipment_2") pdb.tutorial_equipment = true;
     }
 
-    public void HidePopup()
+    public override void HidePopup()
     {
         setCleared(currentKey);
         currentKey = string.Empty;
-        gameObject.SetActive(false);
-        engine.TherePopup = false;
-        engine.BlackScreenPopup.SetActive(false);
+        base.HidePopup();
     }
 
     public override void ButtonClick(string what)
