@@ -17,7 +17,7 @@ public static class Program
             }
         }
         GameScene.Build();
-        Host.Run(1f);
+        Host.Run(2f);
         string line;
         while ((line = Console.ReadLine()) != null)
         {
