@@ -47,7 +47,6 @@ public static class Tuning
     public static int skillHugeImpactCritChance = 50;
 
     //=====Rebirth and Guardian
-    public static int levelReqRebirth = 50;
     public static int stagesPerRebirthToken = 5;
     public static float rebirthTokenAtkBonus = 10f;
     public static double_evrac baseCostSummonGuardian = 5;
@@ -67,7 +66,6 @@ public static class Tuning
     public static float shopLotsGoldMultiplier = 10f;
     public static int durationATKAds = 21600;
     public static int durationGoldAds = 21600;
-    public static int cooldownWatchVideo = 1800;
     public static int rewardWatchVideo = 20;
     public static int maxCooldownButtonRefreshJob = 480;
 
