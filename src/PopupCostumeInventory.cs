@@ -53,19 +53,15 @@ public class PopupCostumeInventory : _PopupParent
 
     public override void ButtonClick(string what)
     {
-        if (what == "ButtonClose")
+        Costume costume = engine.pdb.ArrayCostume.Find(c => c.nama == what);
+        if (costume != null)
         {
-            HidePopup();
-            SoundManager.playAudio("sfxClick");
+            WearCostume(costume);
+            SoundManager.playAudio("sfxClick_2");
         }
         else
         {
-            Costume costume = engine.pdb.ArrayCostume.Find(c => c.nama == what);
-            if (costume != null)
-            {
-                WearCostume(costume);
-                SoundManager.playAudio("sfxClick_2");
-            }
+            base.ButtonClick(what);
         }
     }
 }

@@ -155,12 +155,7 @@ public class PopupEquipmentInfo : _PopupParent
 
     public override void ButtonClick(string what)
     {
-        if (what == "ButtonClose")
-        {
-            HidePopup();
-            SoundManager.playAudio("sfxClick");
-        }
-        else if (what == "ButtonChange")
+        if (what == "ButtonChange")
         {
             HidePopup();
             engine.popupEquipmentInventory.ShowPopup();
@@ -181,6 +176,10 @@ public class PopupEquipmentInfo : _PopupParent
             ShowRefine(false);
             RefreshInfo();
             SoundManager.playAudio("sfxClick");
+        }
+        else
+        {
+            base.ButtonClick(what);
         }
     }
 }

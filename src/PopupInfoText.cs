@@ -55,12 +55,7 @@ public class PopupInfoText : _PopupParent
 
     public override void ButtonClick(string what)
     {
-        if (what == "ButtonClose")
-        {
-            HidePopup();
-            SoundManager.playAudio("sfxClick");
-        }
-        else if (what == "ButtonWatchAdsSideJob")
+        if (what == "ButtonWatchAdsSideJob")
         {
             if (!engine.googleManager.isRewardAdsAvailable())
             {
@@ -70,6 +65,10 @@ public class PopupInfoText : _PopupParent
             }
             HidePopup();
             engine.googleManager.ShowRewardAds("WatchAdsSideJob");
+        }
+        else
+        {
+            base.ButtonClick(what);
         }
     }
 }
