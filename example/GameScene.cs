@@ -214,7 +214,7 @@ public static class GameScene
             }
         }
         group(engine.TabShop, engine.shopItemManager);
-        group(engine.shopItemManager.TabShopItem, engine.shopItemManager.TextTitle);
+        group(engine.shopItemManager.TabShopItem, engine.shopItemManager.TextTitle, engine.shopItemManager.TextNextItems);
     }
 
     static void buildChristmas(ChristmasManager christmas)

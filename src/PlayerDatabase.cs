@@ -68,6 +68,7 @@ public class PlayerDatabase
     public int ads_double_attack = 0;
     public int ads_double_gold = 0;
     public long dailyOfferSavedtime = 0;
+    public long shopItemRestockTime = 0;
 
     //=====Tutorial and option
     public bool tutorial_first_cleared, tutorial_upgrade, tutorial_use_skill, tutorial_loseboss;

@@ -8,20 +8,26 @@ public class ShopItemManager : ClickableGenericButton
     public GameObject ButtonShopItemTab;
     public GameObject TabShopItem;
     public Text TextTitle;
+    public Text TextNextItems;
     List<PrefabShopItem> arrayPrefabShopItem = new List<PrefabShopItem>();
 
     public void Ctr()
     {
         List<ItemMedal> offers = engine.pdb.ArrayShopItem;
-        if (offers.Count == 0)
+        if (System.DateTime.Now.ToFileTime() >= engine.pdb.shopItemRestockTime)
         {
-            offers.Add(ItemMedal.Create(ItemMedal.enumItemMedalType.Whistle, 5));
-            offers.Add(ItemMedal.Create(ItemMedal.enumItemMedalType.Milk, 2));
-            offers.Add(ItemMedal.Create(ItemMedal.enumItemMedalType.PetFood, 1));
-            offers.Add(ItemMedal.Create(ItemMedal.enumItemMedalType.RefineStone, 2));
-            offers.Add(ItemMedal.Create(ItemMedal.enumItemMedalType.EquipBlue, 1));
+            offers.Clear();
+            System.Array types = System.Enum.GetValues(typeof(ItemMedal.enumItemMedalType));
+            for (int i = 0; i < Tuning.shopItemCount; i++)
+            {
+                ItemMedal.enumItemMedalType type = (ItemMedal.enumItemMedalType)types.GetValue(Random.Range(0, types.Length));
+                bool equipment = type == ItemMedal.enumItemMedalType.EquipBlue || type == ItemMedal.enumItemMedalType.EquipPurple || type == ItemMedal.enumItemMedalType.EquipGold;
+                offers.Add(ItemMedal.Create(type, equipment ? 1 : Random.Range(1, 6)));
+            }
+            engine.pdb.shopItemRestockTime = System.DateTime.Now.AddHours(Tuning.shopItemRestockHours).ToFileTime();
         }
         TextTitle.text = LanguageManager.GetStringUI("ITEM SHOP");
+        TextNextItems.text = LanguageManager.GetStringUI("Next items on") + " " + System.DateTime.FromFileTime(engine.pdb.shopItemRestockTime).ToString("g");
         for (int i = arrayPrefabShopItem.Count; i < offers.Count; i++)
         {
             GameObject prefabInstance = Instantiate(Resources.Load<GameObject>("Prefabs/PrefabShopItem"));
@@ -46,7 +52,11 @@ public class ShopItemManager : ClickableGenericButton
 
     public override void ButtonClick(string what)
     {
-        if (what == "ButtonShopItemTab" && !engine.TherePopup)
+        if (what == "ButtonShopItemTab" && !engine.TherePopup && engine.pdb.rebirthCounter < 2)
+        {
+            engine.popupFeatureLocked.ShowPopup("ShopItemLockedText");
+        }
+        else if (what == "ButtonShopItemTab" && !engine.TherePopup)
         {
             engine.HideAllShopTab();
             TabShopItem.SetActive(true);

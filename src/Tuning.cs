@@ -68,6 +68,8 @@ public static class Tuning
     public static int durationGoldAds = 21600;
     public static int rewardWatchVideo = 20;
     public static int maxCooldownButtonRefreshJob = 480;
+    public static int shopItemCount = 5;
+    public static int shopItemRestockHours = 24;
 
     public static Color colorButtonDisable = Misc.GetColor(118f, 118f, 118f, 1f);
 

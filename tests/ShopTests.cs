@@ -228,26 +228,36 @@ public class ShopTests : GameTest
     }
 
     [Fact]
-    public void ItemShopTabShowsOffersAndSellsThem()
+    public void ItemShopOpensAfterTwoRebirthsAndRestocksAtTheShownTime()
     {
         StartInShop();
-        pdb.playerDiamond = 100;
+        Run("tap ButtonShopItemTab");
+        Assert.False(engine.shopItemManager.TabShopItem.activeInHierarchy);
+        Assert.Contains("Unlocked after Rebirth 2x", Run("show"));
+        Run("tap ButtonClose");
+
+        pdb.rebirthCounter = 2;
+        pdb.playerDiamond = 1000;
         Run("tap ButtonShopItemTab");
         Assert.True(engine.shopItemManager.TabShopItem.activeInHierarchy);
-        Assert.False(engine.DiamondTab.activeInHierarchy);
-        Assert.Equal(5, pdb.ArrayShopItem.Count);
-        Assert.Contains("TabShopItem/TextTitle: ITEM SHOP", Run("show"));
+        Assert.Equal(Tuning.shopItemCount, pdb.ArrayShopItem.Count);
+        Assert.All(pdb.ArrayShopItem, i => Assert.True(i.quantity >= 1 && (!i.nama.EndsWith("Equipment") || i.quantity == 1)));
+        string restock = DateTime.FromFileTime(pdb.shopItemRestockTime).ToString("g");
+        Assert.Contains("TabShopItem/TextNextItems: Next items on " + restock, Run("show"));
 
+        ItemMedal bought = pdb.ArrayShopItem[0];
         Run("tap PrefabShopItem 1/ButtonBuy");
-        Assert.Equal(25, pdb.playerDiamond);
-        Assert.Equal(5, pdb.ArrayItemMedal.Find(i => i.itemType == ItemMedal.enumItemMedalType.Whistle).quantity);
-        Assert.Equal(4, pdb.ArrayShopItem.Count);
-        Assert.True(PopupRewardList.sharedPopupRewardList.gameObject.activeInHierarchy);
-        Run("tap PopupRewardList/ButtonClose");
-
+        Assert.Equal(1000 - bought.getPriceShopItem(), pdb.playerDiamond);
+        Assert.DoesNotContain(bought, pdb.ArrayShopItem);
+        Run(engine.popupCraftingComplete.gameObject.activeInHierarchy ? "tap ButtonOk" : "tap ButtonClose");
         Run("tap ButtonDiamondTab");
-        Assert.False(engine.shopItemManager.TabShopItem.activeInHierarchy);
-        Assert.True(engine.DiamondTab.activeInHierarchy);
+        Run("tap ButtonShopItemTab");
+        Assert.Equal(Tuning.shopItemCount - 1, pdb.ArrayShopItem.Count);
+
+        pdb.shopItemRestockTime = DateTime.Now.AddMinutes(-1).ToFileTime();
+        Run("tap ButtonShopItemTab");
+        Assert.Equal(Tuning.shopItemCount, pdb.ArrayShopItem.Count);
+        Assert.True(DateTime.FromFileTime(pdb.shopItemRestockTime) > DateTime.Now);
     }
 
     [Fact]
