@@ -22,7 +22,8 @@ public static class Commands
             }
             if (!Host.Tap(go))
             {
-                go.AddComponent<GenericButtonBehaviour>();
+                GenericButtonBehaviour button = go.AddComponent<GenericButtonBehaviour>();
+                button.clickable = go.GetComponent<ClickableGenericButton>() ?? button.clickable;
                 Host.Tap(go);
             }
             Host.Frame();

@@ -19,6 +19,8 @@ public static class GameScene
 
         JobManager jobManager = new GameObject("JobManager").AddComponent<JobManager>();
         clear(ref jobManager.tempRefreshJob);
+        group(engine.ButtonTabJob, jobManager.RedNotification);
+        jobManager.RedNotification.AddComponent<Image>();
         for (int i = 1; i <= 3; i++)
         {
             PrefabJob job = child<PrefabJob>(engine.TabJob, "PrefabJob " + i);
@@ -108,6 +110,7 @@ public static class GameScene
         group(engine.InappTab, engine.TextAtkMultiplier);
         group(engine.ClockIcon, engine.ClockText);
         group(engine.ButtonFightBoss, engine.TextFightBoss);
+        engine.TextFightBoss.text = LanguageManager.GetStringUI("Fight Boss");
         group(engine.HolderButtonLeftTop.gameObject, engine.ButtonGetMedal, engine.ButtonDailyOffer, engine.ButtonRebirth, engine.ButtonReorder);
         group(engine.popupInfoText.ButtonWatchAdsSideJob, engine.popupInfoText.TextWatchAdsSideJob);
         group(engine.popupOption.ButtonParticle, engine.popupOption.TextParticleState);
@@ -147,6 +150,9 @@ public static class GameScene
     static void buildMedalPopups(Engine engine)
     {
         PopupMedalInfo info = engine.popupMedalInfo;
+        group(info.ButtonUse, info.TextUse);
+        group(engine.popupGetMedal.ButtonOpen, engine.popupGetMedal.TextOpen);
+        group(engine.popupGetMedal.ButtonOpenAnother, engine.popupGetMedal.TextOpenAnother);
         for (int i = 1; i <= 4; i++)
         {
             Image skill = child<Image>(info.gameObject, "Skill " + i);

@@ -105,9 +105,19 @@ public static class ExtensionMethod
         }
     }
 
-    static void add(GameObject go, TweenKind kind, Vector3 to, float duration, float delay, bool rebound, Action onComplete)
+    static Tween tweenOf(GameObject go)
     {
         Tween tween = go.GetComponent<Tween>();
+        if (tween == null)
+        {
+            tween = go.AddComponent<Tween>();
+        }
+        return tween;
+    }
+
+    static void add(GameObject go, TweenKind kind, Vector3 to, float duration, float delay, bool rebound, Action onComplete)
+    {
+        Tween tween = tweenOf(go);
         TweenItem item = new TweenItem();
         item.kind = kind;
         item.to = to;
@@ -204,7 +214,7 @@ public static class ExtensionMethod
 
     public static void ClearAllTween(this GameObject go)
     {
-        go.GetComponent<Tween>().items.Clear();
+        tweenOf(go).items.Clear();
     }
 
     public static void SetColorAlpha(this GameObject go, float alpha)

@@ -22,6 +22,7 @@ public class GoogleManager : MonoBehaviour
     {
         sharedGoogleManager = this;
         RewardBasedVideoAd.Instance.OnAdRewarded += HandleRewardBasedVideoRewarded;
+        RewardBasedVideoAd.Instance.OnAdClosed += (sender, args) => RequestRewardBasedVideo();
     }
 
     public void AuthenticateGPGS()

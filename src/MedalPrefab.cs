@@ -43,9 +43,13 @@ public class MedalPrefab : ClickableGenericButton
 
     public override void ButtonClick(string what)
     {
-        if (what == "ButtonLevelUp" && !engine.TherePopup)
+        if (what == "ButtonLevelUp")
         {
-            LevelUp();
+            engine.popupTutorial.ButtonClick("ButtonLevelUp");
+            if (!engine.TherePopup)
+            {
+                LevelUp();
+            }
         }
     }
 

@@ -99,7 +99,7 @@ public class PlayerDatabase
 
     public double_evrac enemyHP
     {
-        get { return getEnemyHP(); }
+        get { return Tuning.baseEnemyHP * Math.Pow(Tuning.enemyHPGrowth, playerCurrentStage - 1); }
     }
 
     public bool getAutoProgress()
@@ -150,7 +150,7 @@ public class PlayerDatabase
 
     public double_evrac getEnemyHP()
     {
-        double_evrac hp = Tuning.baseEnemyHP * Math.Pow(Tuning.enemyHPGrowth, playerCurrentStage - 1);
+        double_evrac hp = enemyHP;
         if (playerCurrentMiniStage >= 10)
         {
             hp *= Tuning.bossHPMultiplier * (1f - getGuardianNumber(Guardian.EnumGuardianType.Nergal) / 100f);

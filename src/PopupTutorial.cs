@@ -24,6 +24,7 @@ public class PopupTutorial : _PopupParent
 
     static Dictionary<string, string> closedBy = new Dictionary<string, string>
     {
+        { "ButtonLevelUp", "upgrade_medal" },
         { "ButtonSkill", "use_skill" },
         { "ButtonRebirth", "rebirth" },
         { "ButtonTabGuardian", "guardian" },

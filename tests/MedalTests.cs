@@ -29,14 +29,18 @@ public class MedalTests : GameTest
     public void LevelUpButtonPaysTheCostAndRaisesLevelAttackAndCost()
     {
         StartPastTutorial();
+        pdb.tutorial_upgrade = false;
         pdb.ArrayJob[0].jobName = Job.enumJobName.LevelUpMedal;
         pdb.ArrayJob[0].currentProgressNumber = 0;
         engine.AddGold(100, Vector2.one);
+        Assert.True(engine.popupTutorial.gameObject.activeInHierarchy);
         double gold = pdb.playerGold._Value;
         Medal medal = pdb.ArrayMedal[0];
         double cost = pdb.getMedalLevelUpCost(medal)._Value;
 
         Run("tap MedalPrefab 1/ButtonLevelUp");
+        Assert.True(pdb.tutorial_upgrade);
+        Assert.False(engine.TherePopup);
         Assert.Equal(gold - cost, pdb.playerGold._Value, 6);
         Assert.Equal(2, medal.level);
         Assert.Equal(20, medal.attack._Value, 6);

@@ -136,14 +136,8 @@ public class ShopTests : GameTest
         Run("tap ButtonWatchDiamond");
         Assert.Equal(20, pdb.playerDiamond);
         Run("tap ButtonWatchAtkAds");
-        Assert.Contains("No Video available", Run("show"));
-        Assert.Equal(0, pdb.ads_double_attack);
-
-        Run("tap ButtonWatchVideosTab");
-        Run("tap ButtonWatchAtkAds");
         Assert.True(pdb.GetIsAtkAdsActive());
         Assert.Contains("ATK : 20", Run("show"));
-        Run("tap ButtonWatchVideosTab");
         Run("tap ButtonWatchGoldAds");
         Assert.True(pdb.GetIsGoldAdsActive());
 

@@ -39,6 +39,19 @@ public class SideJobTests : GameTest
     }
 
     [Fact]
+    public void GoldJobRewardIsTheSameDuringABossFightAndAfterIt()
+    {
+        StartPastTutorial();
+        pdb.ArrayJob[0].whatReward = 0;
+        pdb.playerCurrentMiniStage = 10;
+        JobManager.sharedJobManager.RefreshTabJobs();
+        string duringBoss = engine.ArrayPrefabJob[0].TextReward.text;
+        pdb.playerCurrentMiniStage = 1;
+        JobManager.sharedJobManager.RefreshTabJobs();
+        Assert.Equal(engine.ArrayPrefabJob[0].TextReward.text, duringBoss);
+    }
+
+    [Fact]
     public void RefreshIsFreeOnceEveryEightHoursAndBeforeThatAVideoRefreshes()
     {
         StartPastTutorial();
