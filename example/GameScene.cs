@@ -27,7 +27,6 @@ public static class GameScene
             job.ButtonRefreshJob.name = "ButtonRefresh";
             engine.ArrayPrefabJob.Add(job);
         }
-        engine.TabJob.AddComponent<VersionChecker>().thisVersion = 0.5f;
 
         new GameObject("HalloweenManager").AddComponent<HalloweenManager>();
         buildChristmas(new GameObject("ChristmasManager").AddComponent<ChristmasManager>());
@@ -64,7 +63,6 @@ public static class GameScene
         for (int i = 1; i <= 3; i++)
         {
             engine.ArrayEnemy.Add(child<EnemyPrefab>(engine.gameObject, "Enemy " + i));
-            engine.ArrayEnemy[i - 1].gameObject.AddComponent<Damageable>();
         }
         for (int i = 1; i <= 5; i++)
         {

@@ -55,9 +55,7 @@ namespace GoogleMobileAds.Api
     {
         public BannerView(string adUnitId, AdSize size, AdPosition position) { }
 
-        public void LoadAd(AdRequest request) { }
         public void Show() { }
         public void Hide() { }
-        public void Destroy() { }
     }
 }

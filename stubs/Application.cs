@@ -45,14 +45,6 @@ namespace UnityEngine
         public static bool isDebugBuild { get; set; }
 
         public static void Log(object message) => Write(message?.ToString() ?? "Null");
-        public static void LogWarning(object message) => Write("Warning: " + (message?.ToString() ?? "Null"));
-
-        public static void LogError(object message)
-        {
-            var line = "Error: " + (message?.ToString() ?? "Null");
-            Write(line);
-            Console.Error.WriteLine(line);
-        }
 
         public static void LogException(Exception exception)
         {
@@ -86,7 +78,6 @@ namespace UnityEngine
             Prefs.TryGetValue(key, out var v) && int.TryParse(v, NumberStyles.Integer, CultureInfo.InvariantCulture, out var n) ? n : defaultValue;
 
         public static void SetInt(string key, int value) => SetString(key, value.ToString(CultureInfo.InvariantCulture));
-        public static string GetString(string key, string defaultValue = "") => Prefs.TryGetValue(key, out var v) ? v : defaultValue;
 
         public static void SetString(string key, string value)
         {
@@ -94,14 +85,7 @@ namespace UnityEngine
             Save();
         }
 
-        public static bool HasKey(string key) => Prefs.ContainsKey(key);
         public static void Save() => File.WriteAllLines(FilePath, Prefs.Select(p => p.Key + "=" + p.Value));
-
-        public static void DeleteAll()
-        {
-            Prefs.Clear();
-            Save();
-        }
     }
 
     public static class SleepTimeout
@@ -132,7 +116,6 @@ namespace UnityEngine
     public static class Input
     {
         public static bool GetKeyDown(KeyCode key) => Host.down.Contains(key);
-        public static bool GetKey(KeyCode key) => Host.down.Contains(key);
         public static bool GetKeyUp(KeyCode key) => Host.up.Contains(key);
     }
 

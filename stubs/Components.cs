@@ -25,11 +25,9 @@ namespace UnityEngine
         public float pitch { get; set; } = 1;
         public bool loop { get; set; }
         public bool isPlaying => playing;
-        public AudioClip lastOneShot { get; private set; }
 
         public void Play() => playing = true;
-        public void Stop() => playing = false;
-        public void PlayOneShot(AudioClip clip, float volumeScale = 1) => lastOneShot = clip;
+        public void PlayOneShot(AudioClip clip, float volumeScale = 1) { }
     }
 
     public class SpriteRenderer : Component
@@ -46,7 +44,6 @@ namespace UnityEngine
         public bool isPlaying => playing && gameObject.activeInHierarchy;
 
         public void Play() => playing = true;
-        public void Stop() => playing = false;
     }
 
     public class Canvas : Behaviour { }

@@ -377,9 +377,6 @@ namespace UnityEngine
             invokes.RemoveAll(i => i.done);
         }
 
-        internal static bool IsInvoking(MonoBehaviour target, string name) =>
-            invokes.Any(i => !i.done && ReferenceEquals(i.target, target) && i.name == name);
-
         static void RunInvokes()
         {
             foreach (var i in invokes.Where(i => i.due <= now).OrderBy(i => i.due).ThenBy(i => i.seq).ToList())

@@ -34,7 +34,6 @@ namespace UnityEngine
 
         public static void Destroy(Object obj) => Host.Destroy(obj);
         public static void Destroy(Object obj, float t) => Host.DestroyLater(obj, t);
-        public static void DontDestroyOnLoad(Object target) { }
         public static T FindObjectOfType<T>() where T : Object => Host.FindAll(typeof(T), false).FirstOrDefault() as T;
     }
 
@@ -87,7 +86,6 @@ namespace UnityEngine
         public void InvokeRepeating(string methodName, float time, float repeatRate) => Host.AddInvoke(this, methodName, time, repeatRate);
         public void CancelInvoke() => Host.CancelInvoke(this, null);
         public void CancelInvoke(string methodName) => Host.CancelInvoke(this, methodName);
-        public bool IsInvoking(string methodName) => Host.IsInvoking(this, methodName);
     }
 
     public sealed class GameObject : Object

@@ -9,7 +9,6 @@ namespace GooglePlayGames
 
         public static PlayGamesPlatform Activate() => Instance;
 
-        public bool IsAuthenticated() => false;
         public void Authenticate(Action<bool> callback) => callback?.Invoke(false);
         public void ReportProgress(string achievementId, double progress, Action<bool> callback) => callback?.Invoke(false);
         public void IncrementAchievement(string achievementId, int steps, Action<bool> callback) => callback?.Invoke(false);

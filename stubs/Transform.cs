@@ -41,8 +41,6 @@ namespace UnityEngine
         }
 
         public void SetAsLastSibling() => MoveSibling(-1);
-        public void SetAsFirstSibling() => MoveSibling(0);
-        public int GetSiblingIndex() => parentTransform is null ? Host.roots.IndexOf(gameObject) : parentTransform.children.IndexOf(this);
 
         void MoveSibling(int index)
         {

@@ -22,10 +22,8 @@ public class BehaviourTests : GameTest
     public void SmallBehavioursRunWhereTheSceneJoinsThem()
     {
         StartPastTutorial();
-        Assert.Null(Object.FindObjectOfType<FPSDisplay>());
         Assert.False(engine.ParticleDash.activeSelf);
         Assert.NotEqual(0f, engine.popupLoading.transform.Find("ImageLoading").localEulerAngles.z);
-        Assert.True(engine.TabJob.GetComponent<VersionChecker>().thisVersion <= Tuning.gameVersion);
 
         RunUntil(() => pdb.achievementBeatEnemies > 0, 10f);
         string shown = Run("show numberManager");

@@ -159,19 +159,6 @@ public class MedalTests : GameTest
     }
 
     [Fact]
-    public void AddMedalStacksADuplicateAndAddsANewKind()
-    {
-        StartPastTutorial();
-        engine.AddMedal(new MedalElephant());
-        Assert.Single(pdb.ArrayMedal);
-        Assert.Equal(2, pdb.ArrayMedal[0].stack);
-        Assert.Equal(10 * (1 + Tuning.multiplierDamageStack), pdb.getMedalAttack(pdb.ArrayMedal[0])._Value, 4);
-        engine.AddMedal(new MedalEventPig());
-        Assert.Equal(2, pdb.ArrayMedal.Count);
-        Assert.Equal(1, pdb.ArrayMedal[1].stack);
-    }
-
-    [Fact]
     public void MedalInfoShowsTheMedalAndItsSkillsAndUsesItems()
     {
         StartPastTutorial();

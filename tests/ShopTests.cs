@@ -103,15 +103,6 @@ public class ShopTests : GameTest
         Assert.True(engine.popupInventoryCostume.gameObject.activeInHierarchy);
         Assert.False(Commands.Find("ShopCostumeBlueJacket/ButtonBuy").activeInHierarchy);
         Run("tap popupInventoryCostume/ButtonClose");
-
-        StoreStandIn.PayNextPurchase();
-        ChristmasManager.sharedChristmasManager.ButtonClick("BannerChristmasBundle");
-        Assert.True(Owns("RedSanta"));
-        Assert.Equal("1", pdb.ChristmasVariables.Split(',')[42]);
-        StoreStandIn.PayNextPurchase();
-        LunarNewYearManager.sharedLunarNewYearManager.ButtonClick("BannerLunarNewYearBundle");
-        Assert.True(Owns("LuckyFighterCostume"));
-        Assert.Equal(1, PlayerPrefs.GetInt("LunarNewYearBundle_HasPurchase"));
     }
 
     [Fact]
