@@ -52,12 +52,13 @@ public class ShopItemManager : ClickableGenericButton
 
     public override void ButtonClick(string what)
     {
-        if (what == "ButtonShopItemTab" && !engine.TherePopup && engine.pdb.rebirthCounter < 2)
+        if (what == "ButtonShopItemTab" && !engine.TherePopup)
         {
-            engine.popupFeatureLocked.ShowPopup("ShopItemLockedText");
-        }
-        else if (what == "ButtonShopItemTab" && !engine.TherePopup)
-        {
+            if (engine.pdb.rebirthCounter < 2)
+            {
+                engine.popupFeatureLocked.ShowPopup("ShopItemLockedText");
+                return;
+            }
             engine.HideAllShopTab();
             TabShopItem.SetActive(true);
             ButtonShopItemTab.GetComponent<Image>().sprite = AssetManager.GetSprite("UI/button_item_tab_selected");

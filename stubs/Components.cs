@@ -39,11 +39,9 @@ namespace UnityEngine
 
     public class ParticleSystem : Component
     {
-        bool playing = true;
+        public bool isPlaying => gameObject.activeInHierarchy;
 
-        public bool isPlaying => playing && gameObject.activeInHierarchy;
-
-        public void Play() => playing = true;
+        public void Play() { }
     }
 
     public class Canvas : Behaviour { }

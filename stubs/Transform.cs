@@ -40,13 +40,11 @@ namespace UnityEngine
             return t;
         }
 
-        public void SetAsLastSibling() => MoveSibling(-1);
-
-        void MoveSibling(int index)
+        public void SetAsLastSibling()
         {
             if (parentTransform is null) return;
             parentTransform.children.Remove(this);
-            parentTransform.children.Insert(index < 0 ? parentTransform.children.Count : index, this);
+            parentTransform.children.Add(this);
         }
 
         public void Rotate(Vector3 eulers)
