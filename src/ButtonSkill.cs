@@ -85,7 +85,7 @@ public class ButtonSkill : ClickableGenericButton
 
         if(ParticleON.gameObject.activeInHierarchy && thisMedal != null)
         {
-            if(thisMedal.medalSkill[0].skillType != currentActiveSkillType)
+            if(thisMedal.medalSkill[0].skillType != currentActiveSkillType && thisMedal.medalSkill[0].skillType != Skill.SkillType.Mimicry)
             {
                 endOfSkillDuration();
             }else
@@ -217,7 +217,7 @@ public class ButtonSkill : ClickableGenericButton
         }
 
         engine.numberManager.ShowSkillText(LanguageManager.GetStringUI(thisSkill.skillName));
-        if (finalSkillType != Skill.SkillType.Mimicry)
+        if (medalSkill.skillType != Skill.SkillType.Mimicry)
         {
             engine.previousSkill = medalSkill;
         }

@@ -360,13 +360,13 @@ public class ChristmasManager : ClickableGenericButton {
     }
     public void LoadVariable() {
         if((engine.pdb.ChristmasVariables == string.Empty ) || (string.IsNullOrEmpty(engine.pdb.ChristmasVariables))) {
-            ChristmasVariables = new int[70];
+            ChristmasVariables = new int[75];
             for (int i = 0; i < ChristmasVariables.Length; i++) {
                 ChristmasVariables[i] = 0;
             }
         } else {
             string []Strr = engine.pdb.ChristmasVariables.Split(new Char[]{','});
-            ChristmasVariables = new int[70];
+            ChristmasVariables = new int[75];
             for (int i = 0; i < Strr.Length; i++) {
                 ChristmasVariables[i]  = int.Parse(Strr[i]);
             }
@@ -374,7 +374,7 @@ public class ChristmasManager : ClickableGenericButton {
     }
 
     void Update() {
-        if (Input.GetKeyDown(KeyCode.Y)) {
+        if (Debug.isDebugBuild && Input.GetKeyDown(KeyCode.Y)) {
             ChristmasVariables[ProducingTimeStart] -= 11 * 60; // geser jam 
             ChristmasVariables[ProducingTimeStart] -= 58; // geser menit   
             RefreshHolderProduceProcess();

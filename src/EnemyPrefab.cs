@@ -16,6 +16,10 @@ public class EnemyPrefab : MonoBehaviour {
     // Use this for initialization
     void Start()
     {
+        if (ctrcalled)
+        {
+            return;
+        }
         ctrcalled = true;
         thisSpriteRenderer = GetComponent<SpriteRenderer>();
         thisMonster = new Monster();

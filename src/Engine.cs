@@ -2431,7 +2431,7 @@ public class Engine : MonoBehaviour
                         }
                         postTimeDamage -= enemyMaximumHP / (double_almetra)tempKiller;
 
-                        if ((pdb.playerCurrentStage + 1) % 5 == 0 && pdb.playerCurrentMiniStage == 10)
+                        if (pdb.playerCurrentStage % 5 == 0 && pdb.playerCurrentMiniStage == 10)
                         {//medal drop
                             int chance = UnityEngine.Random.Range(0, 100);
                             int medalDropChance = pdb.getChanceDropMedal();

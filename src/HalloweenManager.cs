@@ -87,7 +87,7 @@ public class HalloweenManager : MonoBehaviour {
 			int percentageDropHalloweenMin = 5;
 			int percentageDropHalloweenMax = 40;
 
-			percentageDropHalloween = (currentStage - currentStageMin) * (percentageDropHalloweenMax - percentageDropHalloweenMin) / (currentStageMax - currentStageMin);
+			percentageDropHalloween = percentageDropHalloweenMin + (currentStage - currentStageMin) * (percentageDropHalloweenMax - percentageDropHalloweenMin) / (currentStageMax - currentStageMin);
 			Debug.Log ("percentage drop decoration = " + percentageDropHalloween);
 		}
 

@@ -174,7 +174,7 @@ public class Indonesia : _LanguageParent {
 		fa ("Stomp", "Injak Injak");
 		fa ("Stomp Desc", "Tingkatkan kekuatan serangan berikutnya sebanyak xxx%, x2 kalau TIDAK melawan Boss");
 
-		fa ("Steal Duit", "Maling");
+		fa ("Steal Gold", "Maling");
 		fa ("Steal Gold Desc", "Tiap serangan akan menghasilkan xxx% (yyy% kalau Boss) dari Duit monster selama 20 detik");
 		fa ("Chest Caller", "Panggil Emas");
 		fa ("Chest Caller Desc", "Monster berikutnya akan menjadi Kotak Emas");

@@ -129,14 +129,12 @@ public class PrefabHalloweenReward : ClickableGenericButton {
 				Equipment tempEquipment = new Equipment();
 				tempEquipment.ctrGoldEquipment(engine);
 				engine.popupCraftingComplete.ShowPopup(tempEquipment);
-				engine.bossManager.SaveGame();
 				engine.pdb.arrayInventoryEquipment.Add(tempEquipment);
 				HalloweenManager.setHalloweenDatabase(HalloweenManager.hasBuyGoldWeapon, 1);
 			} else if( keywordItem == "PurpleWeaponShop" ) {
 				Equipment tempEquipment = new Equipment();
 				tempEquipment.ctrPurpleEquipment(engine);
 				engine.popupCraftingComplete.ShowPopup(tempEquipment);
-				engine.bossManager.SaveGame();
 				engine.pdb.arrayInventoryEquipment.Add(tempEquipment);
 				HalloweenManager.setHalloweenDatabase(HalloweenManager.hasBuyPurpleWeapon, 1);
 			} else if( keywordItem == "LittleWitchCostumeShop" ) {
@@ -175,6 +173,7 @@ public class PrefabHalloweenReward : ClickableGenericButton {
 			HalloweenManager.addCandy(-priceCandy);
 			HalloweenManager.addPumpkin(-pricePumpkin);
 			HalloweenManager.addWitchHat(-priceWitchHat);
+			engine.bossManager.SaveGame();
 
 			engine.popupHalloween.RefreshUI();
 			SoundManager.playAudio("buy_halloween");

@@ -81,14 +81,14 @@ public class PrefabRewardChristmasEvent : ClickableGenericButton {
 			Engine engine = ChristmasManager.sharedChristmasManager.engine;
 			List<objectReward> ListReward = new List<objectReward> ();
 			if (thisIndex == 1) {
-				engine.RefreshButtonTopLeft ();
 				engine.pdb.playerMedalLoot += 5;
+				engine.RefreshButtonTopLeft ();
 
 				ListReward.Add (new objectReward (5, "UI/store_small_pack", "random medals"));
 			} 
 			else if (thisIndex == 2) {
-				engine.RefreshButtonTopLeft ();
 				engine.pdb.playerMedalLoot += 10;
+				engine.RefreshButtonTopLeft ();
 
 				ListReward.Add (new objectReward (10, "UI/store_small_pack", "random medals"));
 			} 
@@ -99,8 +99,8 @@ public class PrefabRewardChristmasEvent : ClickableGenericButton {
 				engine.pdb.arrayInventoryEquipment.Add (myEquipment);
 			} 
 			else if (thisIndex == 4) {
-				engine.RefreshButtonTopLeft ();
 				engine.pdb.playerMedalLoot += 15;
+				engine.RefreshButtonTopLeft ();
 
 				ListReward.Add (new objectReward (15, "UI/store_small_pack", "random medals"));
 			} 

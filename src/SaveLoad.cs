@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using UnityEngine;
 
@@ -26,9 +29,36 @@ public static class SaveLoad
             return null;
         }
         BinaryFormatter bf = new BinaryFormatter();
+        bf.Binder = new SaveBinder();
         using (FileStream file = File.OpenRead(path))
         {
             return (PlayerDatabase)bf.Deserialize(file);
+        }
+    }
+
+    class SaveBinder : SerializationBinder
+    {
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            Type type = Type.GetType(typeName + ", " + assemblyName);
+            if (type == null || !IsSaveType(type))
+            {
+                throw new SerializationException("Not a save type: " + typeName);
+            }
+            return type;
+        }
+
+        static bool IsSaveType(Type type)
+        {
+            if (type.IsArray)
+            {
+                return IsSaveType(type.GetElementType());
+            }
+            if (type.IsGenericType)
+            {
+                return type.GetGenericTypeDefinition() == typeof(List<>) && IsSaveType(type.GetGenericArguments()[0]);
+            }
+            return type.Assembly == typeof(PlayerDatabase).Assembly || type.IsPrimitive || type == typeof(string);
         }
     }
 }

@@ -18,6 +18,17 @@ public class BattleTests : GameTest
     }
 
     [Fact]
+    public void PooledEnemyThatWasInactiveIsSpawnedAndStaysShown()
+    {
+        engine = GameScene.Build();
+        engine.ArrayEnemy.ForEach(enemy => enemy.gameObject.SetActive(false));
+        RunUntil(() => engine.selectedEnemyPrefab != null, 5f);
+        Host.Run(0.5f);
+        Assert.True(engine.selectedEnemyPrefab.gameObject.activeSelf);
+        Assert.Equal(engine.TextMonsterName.text, engine.selectedEnemyPrefab.thisMonster.nama);
+    }
+
+    [Fact]
     public void BossBeatenMovesToNextStageAndBossTimeoutStopsAutoProgress()
     {
         StartPastTutorial();

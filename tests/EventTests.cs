@@ -77,6 +77,12 @@ public class EventTests : GameTest
         Assert.True(PopupRewardList.sharedPopupRewardList.gameObject.activeSelf);
         Assert.False(christmas.arrayPrefabRewardChristmasEvent[0].ButtonClaim.gameObject.activeSelf);
         Assert.Equal("1", SaveLoad.LoadGame("PlayerEV_0").ChristmasVariables.Split(',')[51]);
+
+        int[] saved = new int[75];
+        saved[74] = 1;
+        pdb.ChristmasVariables = string.Join(",", saved);
+        christmas.LoadVariable();
+        Assert.Equal(1, christmas.GetHasClaimReward(24));
     }
 
     [Fact]
