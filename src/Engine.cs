@@ -1,4 +1,3 @@
-using double_almetra = double_evrac;
 using UnityEngine;
 using System.Collections.Generic;
 using UnityEngine.UI;
@@ -299,12 +298,12 @@ public class Engine : MonoBehaviour
         }
     }
 
-    public void AddGold(double_almetra numb)
+    public void AddGold(double_evrac numb)
     {
         AddGold(numb, new Vector3(0, 0, 0));
     }
 
-    public void AddGold(double_almetra numb, Vector3 postNumber)
+    public void AddGold(double_evrac numb, Vector3 postNumber)
     {
         float multiplier = 1f;
 
@@ -318,7 +317,7 @@ public class Engine : MonoBehaviour
             multiplier += 10f;
         }
 
-        numb *= (double)multiplier;
+        numb *= multiplier;
 
         if (pdb.GetIsGoldAdsActive())
         {
@@ -684,7 +683,7 @@ public class Engine : MonoBehaviour
 
         if (Input.GetKeyUp(KeyCode.T))
         {
-            double_almetra postGold = Tuning.getFormulaGoldFromHP(pdb.getEnemyHP(), false);
+            double_evrac postGold = Tuning.getFormulaGoldFromHP(pdb.getEnemyHP(), false);
             postGold *= 100;
             AddGold(postGold);
             if (pdb.playerCurrentStage < 100)
@@ -818,7 +817,7 @@ public class Engine : MonoBehaviour
             return;
         }
 
-        double_almetra tempDamage = pdb.getPlayerDamage();
+        double_evrac tempDamage = pdb.getPlayerDamage();
         NumberManager.damageNumberModifier tempModifier = NumberManager.damageNumberModifier.None;
 
         if (!canTriggerSecondHand)
@@ -941,7 +940,7 @@ public class Engine : MonoBehaviour
                     googleManager.achievementUnlock("ACHIEVEMENT_ID_BEAT_TREASURE_CHEST", false);
                 }
             }
-            double_almetra postGold = Tuning.getFormulaGoldFromHP(selectedEnemyPrefab.thisMonster);
+            double_evrac postGold = Tuning.getFormulaGoldFromHP(selectedEnemyPrefab.thisMonster);
             if (selectedEnemyPrefab.thisMonster.isTreasureChest)
             {
                 float chestMultiplier = Tuning.TreasureChestGoldMultiplier;
@@ -1024,7 +1023,7 @@ public class Engine : MonoBehaviour
             selectedEnemyPrefab.gameObject.MoveRebound(new Vector2(enemyPosition.x + 0.04f, enemyPosition.y), 0.06f);
             if (skillStealGoldDuration > 0f)
             {
-                double_almetra postGold = Tuning.getFormulaGoldFromHP(selectedEnemyPrefab.thisMonster);
+                double_evrac postGold = Tuning.getFormulaGoldFromHP(selectedEnemyPrefab.thisMonster);
                 float extraGold = pdb.getMonsterGoldPlus();
                 postGold *= extraGold;
                 if (selectedEnemyPrefab.thisMonster.isBoss)
@@ -1170,7 +1169,7 @@ public class Engine : MonoBehaviour
 
     void RefreshBarHP()
     {
-        double_almetra tempHPDivide = selectedEnemyPrefab.thisMonster.HP / pdb.getEnemyHP();
+        double_evrac tempHPDivide = selectedEnemyPrefab.thisMonster.HP / pdb.getEnemyHP();
         if (selectedEnemyPrefab.thisMonster.HP < 0)
         {
             selectedEnemyPrefab.thisMonster.HP = 0;
@@ -1225,10 +1224,10 @@ public class Engine : MonoBehaviour
     public void RefreshTabGuardian()
     {
         TextRebirthToken.text = pdb.playerRebirthToken.print();
-        double_almetra tempBoost = pdb.playerRebirthToken * 10;
+        double_evrac tempBoost = pdb.playerRebirthToken * 10;
         TextDamageRebirth.text = LanguageManager.GetStringUI("ATK") + " +" + tempBoost.print() + "%";
         TextSummon.text = LanguageManager.GetStringUI("SUMMON");
-        double_almetra costSummon = pdb.getCostSummonGuardian();
+        double_evrac costSummon = pdb.getCostSummonGuardian();
         TextSummonCost.text = costSummon.print();
         Misc.TextContentWidthFitter(TextSummonCost);
         if (pdb.ArrayGuardian.Count >= Guardian.maxGuardian)
@@ -2358,10 +2357,10 @@ public class Engine : MonoBehaviour
                     }
                 }
 
-                double_almetra postDamage = pdb.getPlayerDamage();
+                double_evrac postDamage = pdb.getPlayerDamage();
                 float attackSpeed = pdb.getPlayerAttackSpeed(this);
-                double_almetra timeBaseDamage = postDamage * (1f / attackSpeed);
-                double_almetra postTimeDamage = timeBaseDamage * 60;
+                double_evrac timeBaseDamage = postDamage * (1f / attackSpeed);
+                double_evrac postTimeDamage = timeBaseDamage * 60;
                 postTimeDamage *= counterMinute;
                 float postCrit = pdb.getPlayerCriticalChance() * pdb.getPlayerCriticalDamage();
                 postCrit = postCrit / 50f;
@@ -2371,14 +2370,14 @@ public class Engine : MonoBehaviour
 
                 bool cekHp = true;
                 int emergencyLoopGuard = 10000;
-                double_almetra totalOfflineGold = 0;
+                double_evrac totalOfflineGold = 0;
                 bool runningAutoProgress = pdb.getAutoProgress() ? true : false;
                 while (cekHp && emergencyLoopGuard > 0)
                 {
                     emergencyLoopGuard--;
 
                     //check if boss is impossible
-                    double_almetra enemyMaximumHP = pdb.getEnemyHP();
+                    double_evrac enemyMaximumHP = pdb.getEnemyHP();
                     if (postTimeDamage < enemyMaximumHP)
                     {
                         cekHp = false;
@@ -2403,11 +2402,11 @@ public class Engine : MonoBehaviour
                         {
 
                             float monsterKillerBuff = 1 + pdb.getMonsterKiller();
-                            double_almetra timeToBeat = postTimeDamage / (enemyMaximumHP / (double_almetra)monsterKillerBuff);
+                            double_evrac timeToBeat = postTimeDamage / (enemyMaximumHP / monsterKillerBuff);
                             timeToBeat.Round();
-                            totalOfflineGold += enemyMaximumHP / (double_almetra)15 * timeToBeat;
+                            totalOfflineGold += enemyMaximumHP / Tuning.goldDivider * timeToBeat;
 
-                            postTimeDamage = (double_almetra)0;
+                            postTimeDamage = 0;
                             enemiesBeaten += timeToBeat.ToInt();
                             continue;
                         }
@@ -2429,7 +2428,7 @@ public class Engine : MonoBehaviour
                         {
                             tempKiller += pdb.getMonsterKiller();
                         }
-                        postTimeDamage -= enemyMaximumHP / (double_almetra)tempKiller;
+                        postTimeDamage -= enemyMaximumHP / tempKiller;
 
                         if (pdb.playerCurrentStage % 5 == 0 && pdb.playerCurrentMiniStage == 10)
                         {//medal drop
@@ -2456,13 +2455,13 @@ public class Engine : MonoBehaviour
                             pdb.ProgressMiniStage(this);
                         }
 
-                        totalOfflineGold += enemyMaximumHP / (double_almetra)15f;
+                        totalOfflineGold += enemyMaximumHP / Tuning.goldDivider;
                         enemiesBeaten += 1;
                     }
                 }
 
                 float offlineGoldBonus = pdb.getOfflineGoldBonus();
-                totalOfflineGold += totalOfflineGold * (double_almetra)offlineGoldBonus;
+                totalOfflineGold += totalOfflineGold * offlineGoldBonus;
                 if (pdb.GetIsGoldAdsActive())
                 {
                     totalOfflineGold *= 2;

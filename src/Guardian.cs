@@ -167,7 +167,7 @@ public class Guardian{
     }
 
     public double_evrac getGuardianUpgradeCost(int whatLevel){
-        double_evrac c = (double_evrac)(double)(whatLevel+1);
+        double_evrac c = whatLevel + 1;
 
         if(cost_formula ==0){
             c = c;

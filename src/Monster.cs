@@ -30,8 +30,8 @@ public class Monster{
         }else{
             HP = pdb.getEnemyHP();
             isBoss = false;
-            float testMultiplier = (float)pdb.getSkillNumberAccumulative(Skill.SkillType.Suffer)/100f;
-            HP -= (HP*(double_evrac)(double)testMultiplier);
+            float testMultiplier = pdb.getSkillNumberAccumulative(Skill.SkillType.Suffer)/100f;
+            HP -= HP * testMultiplier;
             int chanceTreasure = pdb.getTreasureChestChance();
             int r = UnityEngine.Random.Range(0,10000);
             if(engine.skillChestCaller){

@@ -43,7 +43,7 @@ public class PrefabJob : ClickableGenericButton {
 			IconReward.GetComponent<RectTransform>().sizeDelta = new Vector2(27,24);
 
 			float percent = engine.pdb.getSkillNumberAccumulative(Skill.SkillType.Negotiation) / 100f;
-			goldNumber += goldNumber*(double_evrac)percent;
+			goldNumber += goldNumber * percent;
 
 			goldNumber *= Tuning.getFormulaGoldFromHP(eng.pdb.enemyHP, false);
 			TextReward.text = goldNumber.print();

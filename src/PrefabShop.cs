@@ -27,7 +27,7 @@ public class PrefabShop : ClickableGenericButton {
 		if (desc == "ShopLotsGold") {
 			double_evrac rewardGoldEnemy = Tuning.getFormulaGoldFromHP (engine.pdb.enemyHP, false) * 10;
 			float multiplierGold = engine.pdb.getMonsterGoldPlus ();
-			rewardGoldEnemy = rewardGoldEnemy * (float)multiplierGold * Tuning.shopLotsGoldMultiplier;
+			rewardGoldEnemy = rewardGoldEnemy * multiplierGold * Tuning.shopLotsGoldMultiplier;
 
 			string sssssss = LanguageManager.GetStringUI (desc);
 			sssssss = sssssss.Replace ("xxx", rewardGoldEnemy.print());
@@ -431,7 +431,7 @@ public class PrefabShop : ClickableGenericButton {
 
 				double_evrac rewardGoldEnemy = Tuning.getFormulaGoldFromHP (engine.pdb.enemyHP, false) * 10;
 				float multiplierGold = engine.pdb.getMonsterGoldPlus ();
-				rewardGoldEnemy = rewardGoldEnemy * (float)multiplierGold * Tuning.shopLotsGoldMultiplier;
+				rewardGoldEnemy = rewardGoldEnemy * multiplierGold * Tuning.shopLotsGoldMultiplier;
 				engine.AddGold (rewardGoldEnemy);
 
 				engine.AddDiamond (-price);
