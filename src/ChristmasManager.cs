@@ -365,10 +365,10 @@ public class ChristmasManager : ClickableGenericButton {
                 ChristmasVariables[i] = 0;
             }
         } else {
-            string []Strr = engine.pdb.ChristmasVariables.Split(new Char[]{','});
+            string []values = engine.pdb.ChristmasVariables.Split(new Char[]{','});
             ChristmasVariables = new int[75];
-            for (int i = 0; i < Strr.Length; i++) {
-                ChristmasVariables[i]  = int.Parse(Strr[i]);
+            for (int i = 0; i < values.Length; i++) {
+                ChristmasVariables[i]  = int.Parse(values[i]);
             }
         }        
     }

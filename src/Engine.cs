@@ -1176,24 +1176,24 @@ public class Engine : MonoBehaviour
         }
 
         TextMonsterHP.text = LanguageManager.GetStringUI("HP :") + " " + selectedEnemyPrefab.thisMonster.HP.print();
-        float tempchekk = (float)tempHPDivide._Value;
-        if (tempchekk <= 0)
+        float barScale = (float)tempHPDivide._Value;
+        if (barScale <= 0)
         {
-            tempchekk = 0f;
+            barScale = 0f;
         }
-        if (tempchekk > 1f)
+        if (barScale > 1f)
         {
-            tempchekk = 1f;
+            barScale = 1f;
         }
 
-        BarHP.transform.localScale = new Vector3(tempchekk, 1, 1);
-        if (tempchekk >= 0.98f)
+        BarHP.transform.localScale = new Vector3(barScale, 1, 1);
+        if (barScale >= 0.98f)
         {
-            BarHPWhite.gameObject.ScaleTo(new Vector2(tempchekk, 1f), 0.01f);
+            BarHPWhite.gameObject.ScaleTo(new Vector2(barScale, 1f), 0.01f);
         }
         else
         {
-            BarHPWhite.gameObject.ScaleTo(new Vector2(tempchekk, 1f), 0.1f, 0.3f);
+            BarHPWhite.gameObject.ScaleTo(new Vector2(barScale, 1f), 0.1f, 0.3f);
         }
     }
 

@@ -24,37 +24,37 @@ public class PrefabRewardChristmasEvent : ClickableGenericButton {
 
 		TextClaim.text = LanguageManager.GetStringUI("Claim");
 
-		string ss = string.Empty;
+		string info = string.Empty;
 		if (thisIndex == 1)
-			ss = "5 " + LanguageManager.GetStringUI("random medals");
+			info = "5 " + LanguageManager.GetStringUI("random medals");
 		else if (thisIndex == 2)
-			ss = "10 " + LanguageManager.GetStringUI("random medals");
+			info = "10 " + LanguageManager.GetStringUI("random medals");
 		else if (thisIndex == 3)
-			ss = "1 " + LanguageManager.GetStringUI("Blue Equipment");
+			info = "1 " + LanguageManager.GetStringUI("Blue Equipment");
 		else if (thisIndex == 4)
-			ss = "15 " + LanguageManager.GetStringUI("random medals");
+			info = "15 " + LanguageManager.GetStringUI("random medals");
 		else if (thisIndex == 5)
-			ss = "50 " + LanguageManager.GetStringUI("Diamond");
+			info = "50 " + LanguageManager.GetStringUI("Diamond");
 		else if (thisIndex == 6)
-			ss = "20 " + LanguageManager.GetStringUI("Refine Stone");
+			info = "20 " + LanguageManager.GetStringUI("Refine Stone");
 		else if (thisIndex == 7)
-			ss = "1 " + LanguageManager.GetStringUI("Purple Equipment");
+			info = "1 " + LanguageManager.GetStringUI("Purple Equipment");
 		else if (thisIndex == 8)
-			ss = "5 " + LanguageManager.GetStringUI("random medal items");
+			info = "5 " + LanguageManager.GetStringUI("random medal items");
 		else if (thisIndex == 9)
-			ss = "100 " + LanguageManager.GetStringUI("Diamond");
+			info = "100 " + LanguageManager.GetStringUI("Diamond");
 		else if (thisIndex == 10)
-			ss = "1 " + LanguageManager.GetStringUI("Quick Rebirth Ticket");
+			info = "1 " + LanguageManager.GetStringUI("Quick Rebirth Ticket");
 		else if (thisIndex == 11)
-			ss = "150 " + LanguageManager.GetStringUI("Diamond");
+			info = "150 " + LanguageManager.GetStringUI("Diamond");
 		else if (thisIndex == 12)
-			ss = "1 " + LanguageManager.GetStringUI("SnowWinter");
+			info = "1 " + LanguageManager.GetStringUI("SnowWinter");
 		
-		string sss = LanguageManager.GetStringUI("ProduceToys");
-		int ixx = thisIndex * 3;
-		sss = sss.Replace ("xxx", ixx.ToString());
-		ss = ss + "\n<size=12>"+sss+"</size>";
-		TextInfo.text = ss;
+		string produceText = LanguageManager.GetStringUI("ProduceToys");
+		int toysNeeded = thisIndex * 3;
+		produceText = produceText.Replace ("xxx", toysNeeded.ToString());
+		info = info + "\n<size=12>"+produceText+"</size>";
+		TextInfo.text = info;
 
 		int iHowManyHasUnlocked = ChristmasManager.sharedChristmasManager.HowManyHasUnlocked ();
 		int iHasClaim = ChristmasManager.sharedChristmasManager.GetHasClaimReward(thisIndex);
@@ -62,7 +62,7 @@ public class PrefabRewardChristmasEvent : ClickableGenericButton {
 			ButtonClaim.gameObject.SetActive (false);
 		} else {
 			
-			if (iHowManyHasUnlocked < ixx)
+			if (iHowManyHasUnlocked < toysNeeded)
 			{
 				ButtonClaim.gameObject.SetActive (true);
 				ButtonClaim.color = Tuning.colorButtonDisable;
@@ -136,23 +136,23 @@ public class PrefabRewardChristmasEvent : ClickableGenericButton {
 					else EnumType = ItemMedal.enumItemMedalType.ToyLight;
 
 					bool adaYangSama = false;
-					foreach (ItemMedal asfas in ListItemReward) {
-						if (asfas.itemType == EnumType) {
-							asfas.quantity ++;
+					foreach (ItemMedal item in ListItemReward) {
+						if (item.itemType == EnumType) {
+							item.quantity ++;
 							adaYangSama = true;
 						}
 					}
 					if (adaYangSama == false) {
-						ItemMedal asfasfdsc = new ItemMedal ();
-						asfasfdsc.ctr (EnumType);
-						ListItemReward.Add (asfasfdsc);
+						ItemMedal newItem = new ItemMedal ();
+						newItem.ctr (EnumType);
+						ListItemReward.Add (newItem);
 					}
 
 					engine.pdb.AddItemMedal (EnumType, 1);
 				}
 
-				foreach (ItemMedal asfsdsd in ListItemReward) {
-					ListReward.Add (new objectReward (asfsdsd.quantity, asfsdsd.SpriteName, asfsdsd.nama));
+				foreach (ItemMedal item in ListItemReward) {
+					ListReward.Add (new objectReward (item.quantity, item.SpriteName, item.nama));
 				}
 			} 
 			else if (thisIndex == 9) {

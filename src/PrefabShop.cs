@@ -29,10 +29,10 @@ public class PrefabShop : ClickableGenericButton {
 			float multiplierGold = engine.pdb.getMonsterGoldPlus ();
 			rewardGoldEnemy = rewardGoldEnemy * multiplierGold * Tuning.shopLotsGoldMultiplier;
 
-			string sssssss = LanguageManager.GetStringUI (desc);
-			sssssss = sssssss.Replace ("xxx", rewardGoldEnemy.print());
+			string title = LanguageManager.GetStringUI (desc);
+			title = title.Replace ("xxx", rewardGoldEnemy.print());
 
-			TextTitle.text = sssssss;
+			TextTitle.text = title;
 			
 		} else if (desc == "BeaterShop") {
 			if (engine.pdb.shopCostumeBeater == true) {

@@ -5,15 +5,15 @@ public class VersionChecker : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-        checkThisOut();
+        checkVersion();
 		
 	}
 
     void OnEnable() { 
-        checkThisOut();
+        checkVersion();
     }
 
-    void checkThisOut()
+    void checkVersion()
     {
         if (thisVersion > Tuning.gameVersion)
         {
