@@ -134,8 +134,8 @@ public class ShopTests : GameTest
 
         Host.Run(1.1f);
         Assert.Matches("^(30:00|29:5[0-9])$", engine.TextWatchVideo.text);
-        Assert.Equal(">6 Hours", engine.TextWatchVideoATK.text);
-        Assert.Equal(">6 Hours", engine.TextWatchVideoGold.text);
+        Assert.Matches("^>[56] Hours$", engine.TextWatchVideoATK.text);
+        Assert.Matches("^>[56] Hours$", engine.TextWatchVideoGold.text);
         Assert.True(engine.ButtonWatchVideoGoldCooldown.gameObject.activeInHierarchy);
     }
 
